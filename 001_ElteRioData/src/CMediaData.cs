@@ -1,0 +1,9 @@
+namespace ElteRio.Data
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class CMediaData
+    {
+    }
+}

@@ -1,0 +1,17 @@
+namespace ElteRio.Data
+{
+    /// <summary>
+    /// Command 0x58, operation 6, with an empty content object.
+    /// </summary>
+    public class IntegrationTest
+    {
+        public int cmd_code = 0x58;
+        public int opr_code = 6;
+        public Content content = new Content();
+
+        public class Content
+        {
+
+        }
+    }
+}
