@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
 using SP.InternetPort;
-using ElteRio.LogHelper;
+using SP.Utilities.LogHelper;
 using ElteRio.Loading;
 using ElteRio.GUI;
 using ElteRio.GUI.FileRead;

@@ -1,4 +1,4 @@
-using ElteRio.LogHelper;
+using SP.Utilities.LogHelper;
 using System;
 using System.Threading;
 using System.Windows.Forms;

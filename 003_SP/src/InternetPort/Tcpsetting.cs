@@ -48,6 +48,28 @@ namespace SP.InternetPort
         }
 
         /// <summary>
+        /// Addresses that search and heartbeat datagrams go to besides NetPorts. By default the
+        /// multicast group of Flag.BroadCastIP.
+        /// </summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute(@"<?xml version=""1.0"" encoding=""utf-16""?>
+<ArrayOfString xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" xmlns:xsd=""http://www.w3.org/2001/XMLSchema"">
+  <string>239.9.9.1</string>
+</ArrayOfString>")]
+        public global::System.Collections.Specialized.StringCollection SearchIPs
+        {
+            get
+            {
+                return ((global::System.Collections.Specialized.StringCollection)(this["SearchIPs"]));
+            }
+            set
+            {
+                this["SearchIPs"] = value;
+            }
+        }
+
+        /// <summary>
         /// The default matches Flag.TcpPortNumber, so change both together.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

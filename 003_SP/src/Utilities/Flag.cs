@@ -60,6 +60,7 @@ namespace SP.Utilities
         /// </summary>
         public const Int32 UdpPortNumber = 5760;
         public const Int32 TcpPortNumber = 5761;
+        public const Int32 ListenPortNumber = 5763;         //本机接收设备回复的端口
         public const string BroadCastIP = "239.9.9.1";         //局域网中多播UDP组播地址
         public const byte FlagPassword = 0x03;// 设锁密码
         /// <summary>

@@ -2,6 +2,9 @@ using System;
 using log4net;
 using System.IO;
 
+// log4net reads its settings from the program's config file on the first WriteLog.
+[assembly: log4net.Config.XmlConfigurator(Watch = true)]
+
 namespace SP.Utilities.LogHelper
 {
     public class CLogHelper
@@ -27,6 +30,12 @@ namespace SP.Utilities.LogHelper
                 case LogType.ERROR:
                     log.Error("Error", ex);
                     break;
+                case LogType.DEBUG:
+                    log.Error("Debug", ex);
+                    break;
+                case LogType.LOG:
+                    log.Error("Log", ex);
+                    break;
             }
         }
         public static void WriteLog(Type t, string msg, LogType type)
@@ -42,6 +51,12 @@ namespace SP.Utilities.LogHelper
                     break;
                 case LogType.ERROR:
                     log.Error(msg);
+                    break;
+                case LogType.DEBUG:
+                    log.Debug(msg);
+                    break;
+                case LogType.LOG:
+                    log.Info(msg);
                     break;
             }
         }
@@ -69,7 +84,9 @@ namespace SP.Utilities.LogHelper
         {
             INFO,
             WARN,
-            ERROR
+            ERROR,
+            DEBUG,
+            LOG
         }
     }
 }

@@ -1,0 +1,123 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Text;
+using ElteRio.Data;
+using ElteRio.GUI;
+using Newtonsoft.Json.Linq;
+using SP.Utilities;
+using Xunit;
+
+namespace ElteRio.Tests
+{
+    public class CommandTests
+    {
+        private readonly CDeviceData m_device = new CDeviceData { m_strIp = "127.0.0.31" };
+
+        private static JObject Command(TcpPeer peer)
+        {
+            return JObject.Parse(Encoding.UTF8.GetString(peer.Received()));
+        }
+
+        [Fact]
+        public void DeviceCommandArrivesAsJsonOnPort5762()
+        {
+            using (TcpPeer peer = new TcpPeer("127.0.0.31", 5762))
+            {
+                Assert.True(new CDeviceMethod().SetDeviceColor(m_device, 10, 20, 30));
+                Assert.True(JToken.DeepEquals(JObject.Parse("{cmd_code:85,opr_code:8,content:{red:10,green:20,blue:30}}"), Command(peer)));
+            }
+        }
+
+        [Fact]
+        public void VideoCommandArrivesAsJsonOnPort5762()
+        {
+            using (TcpPeer peer = new TcpPeer("127.0.0.31", 5762))
+            {
+                Assert.True(new CVideoMethod().SetVideoToPlayList(m_device, 2, new List<int> { 1, 1 }, new List<string> { "/media/a.mp4", "/media/b.jpg" }));
+                Assert.True(JToken.DeepEquals(JObject.Parse("{cmd_code:86,opr_code:6,content:{win_id:2,times:[1,1],path:['/media/a.mp4','/media/b.jpg']}}"), Command(peer)));
+            }
+        }
+
+        [Fact]
+        public void TimingSchemeGoesWithItsPlayList()
+        {
+            CTimingScheme scheme = new CTimingScheme { m_nWindowId = 1, m_nProId = 3, m_strProName = "Night", m_nWordColor = 4, m_strTime = "20:00:00" };
+            scheme.m_listPlay.Add("/media/a.mp4");
+            using (TcpPeer peer = new TcpPeer("127.0.0.31", 5762))
+            {
+                Assert.True(new CVideoMethod().SetTimingScheme(m_device, scheme));
+                JObject cmd = Command(peer);
+                Assert.Equal(9, (int)cmd["opr_code"]);
+                Assert.Equal("Night", (string)cmd["content"]["pro_name"]);
+                Assert.Equal(3, (int)cmd["content"]["pro_id"]);
+                Assert.Equal(4, (int)cmd["content"]["word_color"]);
+                Assert.Equal("/media/a.mp4", (string)cmd["content"]["arr"][0]);
+            }
+        }
+
+        /// <summary>
+        /// Uploads a file of two and a half pages from the break point and returns the header
+        /// line, the bytes after it and the progress steps.
+        /// </summary>
+        private static string Upload(byte[] file, long lBreakPoint, out byte[] pages, out List<int> progress)
+        {
+            string strFile = Path.Combine(Path.GetTempPath(), "upload.mp4");
+            File.WriteAllBytes(strFile, file);
+            List<int> steps = new List<int>();
+            BackgroundWorker bw = new BackgroundWorker { WorkerReportsProgress = true };
+            bw.ProgressChanged += (s, e) => { lock (steps) steps.Add(e.ProgressPercentage); };
+            byte[] received;
+            using (TcpPeer peer = new TcpPeer("127.0.0.31", Flag.TcpPortNumber))
+            {
+                Assert.True(new CVideoMethod().SendFileToDevice(new CDeviceData { m_strIp = "127.0.0.31" }, strFile, 3, lBreakPoint, bw));
+                received = peer.Received();
+            }
+            int nEnd = System.Array.IndexOf(received, (byte)'\n');
+            pages = received.Skip(nEnd + 1).ToArray();
+            System.Threading.Thread.Sleep(200);
+            progress = steps.OrderBy(n => n).ToList();
+            return Encoding.UTF8.GetString(received, 0, nEnd);
+        }
+
+        private static byte[] File250K()
+        {
+            byte[] file = new byte[256000];
+            new System.Random(5).NextBytes(file);
+            return file;
+        }
+
+        [Fact]
+        public void FileUploadArrivesWholeInPagesBehindItsHeader()
+        {
+            byte[] file = File250K();
+            byte[] pages;
+            List<int> progress;
+            JObject head = JObject.Parse(Upload(file, 0, out pages, out progress));
+            Assert.True(JToken.DeepEquals(JObject.Parse("{cmd_code:87,opr_code:1,content:{name:'upload.mp4',type:3,size:256000,offset:0}}"), head));
+            Assert.Equal(file, pages);
+            Assert.Equal(new List<int> { 0, 1, 2, 3, 4 }, progress);
+        }
+
+        [Fact]
+        public void FileUploadResumesFromItsBreakPoint()
+        {
+            byte[] file = File250K();
+            byte[] pages;
+            List<int> progress;
+            JObject head = JObject.Parse(Upload(file, 102400, out pages, out progress));
+            Assert.Equal(102400, (long)head["content"]["offset"]);
+            Assert.Equal(file.Skip(102400).ToArray(), pages);
+            Assert.Equal(new List<int> { 0, 1, 2, 3 }, progress);
+        }
+
+        [Fact]
+        public void FileUploadToAPlayerThatRefusesReturnsFalse()
+        {
+            string strFile = Path.GetTempFileName();
+            BackgroundWorker bw = new BackgroundWorker { WorkerReportsProgress = true };
+            Assert.False(new CVideoMethod().SendFileToDevice(new CDeviceData { m_strIp = "127.0.0.32" }, strFile, 1, 0, bw));
+        }
+    }
+}
