@@ -14,6 +14,7 @@ using ElteRio.GUI;
 using ElteRio.Video;
 using ElteRio.Media;
 using ElteRio.Device;
+using ElteRio.Loading;
 using System.Threading;
 
 
@@ -26,7 +27,7 @@ namespace ElteRio
     {
         UCVideoControl m_ucVideoControl;        // 视频控制界面
         UCMediaControl m_ucMediaControl;        // 媒体控制界面
-        UCDeviceControl m_ucDeviceControl;      // 设备控制界面
+        UCDeviceControlNew m_ucDeviceControl;   // 设备控制界面
 
         CSearchIP IPSearch;
         List<CGroupData> m_listGroupData;   // 所有设备数据
@@ -45,7 +46,7 @@ namespace ElteRio
 
             m_ucVideoControl = new UCVideoControl();
             m_ucMediaControl = new UCMediaControl();
-            m_ucDeviceControl = new UCDeviceControl();
+            m_ucDeviceControl = new UCDeviceControlNew();
 
             IPSearch = new CSearchIP();
             m_listGroupData = new List<CGroupData>();

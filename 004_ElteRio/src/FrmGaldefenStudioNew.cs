@@ -21,7 +21,7 @@ namespace ElteRio
     public class FrmGaldefenStudioNew : _360Form, I_WindowInterface
     {
         private ElteRio.Video.UCVideoControlNew m_ucVideoControl = null;//视音频切换控制
-        private ElteRio.Media.UCMediaControlNew m_ucMediaControl = null;//媒体管理
+        private ElteRio.Media.UCMediaControl m_ucMediaControl = null;//媒体管理
         private ElteRio.Device.UCDeviceControlNew m_ucDeviceControl = null;//设备设置
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace ElteRio
             _resources = new System.ComponentModel.ComponentResourceManager(typeof(ShowBoxLanguage));
 
             m_ucVideoControl = new ElteRio.Video.UCVideoControlNew();
-            m_ucMediaControl = new ElteRio.Media.UCMediaControlNew();
+            m_ucMediaControl = new ElteRio.Media.UCMediaControl();
             m_ucDeviceControl = new ElteRio.Device.UCDeviceControlNew();
             m_listGroupData = new List<CGroupData>();
             m_listUCGroup = new List<UCDeviceGroup>();

@@ -329,7 +329,8 @@ namespace PlayerStandIn
                         byte[] heartbeat;
                         lock (m_lock)
                         {
-                            m_pc = from.Address;
+                            if (kind == 2)
+                                m_pc = from.Address;
                             heartbeat = Heartbeat();
                         }
                         udp.Send(heartbeat, heartbeat.Length, from);

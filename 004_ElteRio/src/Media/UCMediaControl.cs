@@ -194,6 +194,32 @@ namespace ElteRio.Media
             pbrRefresh_MouseUp(null, null);                       
         }
 
+        /// <summary>
+        /// 主窗体选中组：本面板的设备树只列这一组
+        /// </summary>
+        public void LoadGroup(CGroupData group)
+        {
+            // Unfinished uploads on the device left are dropped, then the group opens afresh.
+            DeleteLocalFile();
+            m_nSelectGroup = -1;
+            UpdateDevice(new List<CGroupData> { group });
+        }
+
+        /// <summary>
+        /// 主窗体选中设备：选中它但不读取媒体，读取由主窗体在本面板显示时进行
+        /// </summary>
+        public void LoadDevice(CDeviceData device, bool select)
+        {
+            DeleteLocalFile();
+            m_nSelectDevice = select ? m_listGroupData[m_nSelectGroup].m_listDevice.IndexOf(device) : -1;
+            for (int i = 0; i < m_listUCDevice.Count; i++)
+            {
+                m_listUCDevice[i].myUnselect();
+            }
+            if (m_nSelectDevice != -1)
+                m_listUCDevice[m_nSelectDevice].mySelect();
+        }
+
         public void SetFileCheck(int nIndex, bool bValue)
         {
             Trace.WriteLine(null, "UCMediaControl.SetFileToSendList");

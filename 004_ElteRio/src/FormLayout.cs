@@ -1,0 +1,54 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ElteRio
+{
+    /// <summary>
+    /// Places the controls of the panels and dialogs that are laid out in code: a white label
+    /// and its control on one row.
+    /// </summary>
+    public static class FormLayout
+    {
+        public static T Row<T>(Control parent, string strLabel, T ctrl, int x, int y, int nLabelWidth, int nWidth) where T : Control
+        {
+            Label lbl = new Label { Text = strLabel, Location = new Point(x, y + 3), Size = new Size(nLabelWidth, 20), ForeColor = Color.White };
+            ctrl.Location = new Point(x + nLabelWidth, y);
+            ctrl.Width = nWidth;
+            parent.Controls.Add(lbl);
+            parent.Controls.Add(ctrl);
+            return ctrl;
+        }
+
+        public static NumericUpDown Number(int nMax)
+        {
+            return new NumericUpDown { Maximum = nMax };
+        }
+
+        public static Button Button(Control parent, string strText, int x, int y, int nWidth)
+        {
+            Button btn = new Button { Text = strText, Location = new Point(x, y), Size = new Size(nWidth, 26), UseVisualStyleBackColor = true };
+            parent.Controls.Add(btn);
+            return btn;
+        }
+    }
+
+    /// <summary>
+    /// A dialog with OK and Cancel at the bottom right; the content goes above them.
+    /// </summary>
+    public class FrmOkCancel : EasyControl.UControl.BaseForm.FrmDialog
+    {
+        protected readonly Button m_btnOK;
+
+        public FrmOkCancel(string strTitle, int nWidth, int nHeight)
+        {
+            Text = strTitle;
+            ClientSize = new Size(nWidth, nHeight);
+            m_btnOK = FormLayout.Button(this, ShowBoxLanguage.GetString("String70"), nWidth - 180, nHeight - 36, 80);
+            m_btnOK.DialogResult = DialogResult.OK;
+            Button btnCancel = FormLayout.Button(this, ShowBoxLanguage.GetString("String20"), nWidth - 90, nHeight - 36, 80);
+            btnCancel.DialogResult = DialogResult.Cancel;
+            AcceptButton = m_btnOK;
+            CancelButton = btnCancel;
+        }
+    }
+}

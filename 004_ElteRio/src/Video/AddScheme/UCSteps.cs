@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using ElteRio.Data;
+
+namespace ElteRio.Video.AddScheme
+{
+    /// <summary>
+    /// 第一步：方案名称、开始时间、是否执行
+    /// </summary>
+    public class UCStep1 : UserControl
+    {
+        private readonly CTimingScheme m_cTimingScheme;
+        private readonly TextBox m_tboxName;
+        private readonly DateTimePicker m_dtpTime;
+        private readonly CheckBox m_checkExec;
+
+        public UCStep1(CTimingScheme scheme)
+        {
+            m_cTimingScheme = scheme;
+            Dock = DockStyle.Fill;
+            m_tboxName = FormLayout.Row(this, ShowBoxLanguage.GetString("String66"), new TextBox(), 20, 20, 120, 250);
+            m_dtpTime = FormLayout.Row(this, ShowBoxLanguage.GetString("String49"), new DateTimePicker { Format = DateTimePickerFormat.Time, ShowUpDown = true }, 20, 55, 120, 120);
+            m_checkExec = FormLayout.Row(this, ShowBoxLanguage.GetString("String46"), new CheckBox(), 20, 90, 120, 30);
+            m_tboxName.Text = scheme.m_strProName;
+            DateTime dtTime;
+            if (DateTime.TryParse(scheme.m_strTime, out dtTime))
+                m_dtpTime.Value = dtTime;
+            m_checkExec.Checked = scheme.m_nIsExec == 1;
+        }
+
+        /// <summary>
+        /// A name made only of spaces counts as empty.
+        /// </summary>
+        public bool CanNext()
+        {
+            return m_tboxName.Text.Trim() != "";
+        }
+
+        public void step1Finish()
+        {
+            m_cTimingScheme.m_strProName = m_tboxName.Text.Trim();
+            m_cTimingScheme.m_strTime = m_dtpTime.Value.ToString("HH:mm:ss");
+            m_cTimingScheme.m_nIsExec = m_checkExec.Checked ? 1 : 0;
+        }
+    }
+
+    /// <summary>
+    /// 第二步：时钟类别、位置及大小；移动文字、速度、颜色、方向、大小、位置
+    /// </summary>
+    public class UCStep2 : UserControl
+    {
+        private readonly CTimingScheme m_cTimingScheme;
+        private readonly ComboBox m_cboxClock;
+        private readonly NumericUpDown[] m_numClock;
+        private readonly TextBox m_tboxWord;
+        private readonly NumericUpDown m_numSpeed;
+        private readonly ComboBox m_cboxColor;
+        private readonly ComboBox m_cboxOri;
+        private readonly NumericUpDown m_numSize;
+        private readonly NumericUpDown[] m_numPos;
+
+        private static ComboBox List(int nFirst, int nLast, params int[] more)
+        {
+            ComboBox cbox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            for (int i = nFirst; i <= nLast; i++)
+                cbox.Items.Add(ShowBoxLanguage.GetString("String" + i));
+            foreach (int i in more)
+                cbox.Items.Add(ShowBoxLanguage.GetString("String" + i));
+            return cbox;
+        }
+
+        private NumericUpDown[] Numbers(string[] names, int y)
+        {
+            NumericUpDown[] nums = new NumericUpDown[names.Length];
+            for (int i = 0; i < names.Length; i++)
+                nums[i] = FormLayout.Row(this, names[i], FormLayout.Number(4096), 20 + i * 110, y, 45, 60);
+            return nums;
+        }
+
+        public UCStep2(CTimingScheme scheme)
+        {
+            m_cTimingScheme = scheme;
+            Dock = DockStyle.Fill;
+            //时钟类别 1.数字式 2.数字式动态数字 3.表盘时钟 4.表盘时钟动态数字
+            m_cboxClock = FormLayout.Row(this, ShowBoxLanguage.GetString("String16"), List(12, 15), 20, 15, 120, 200);
+            m_numClock = Numbers(new[] { "X", "Y", ShowBoxLanguage.GetString("String21"), ShowBoxLanguage.GetString("String22") }, 45);
+            m_tboxWord = FormLayout.Row(this, ShowBoxLanguage.GetString("String40"), new TextBox(), 20, 90, 120, 300);
+            m_numSpeed = FormLayout.Row(this, ShowBoxLanguage.GetString("String41"), FormLayout.Number(100), 20, 120, 120, 60);
+            m_numSize = FormLayout.Row(this, ShowBoxLanguage.GetString("String42"), FormLayout.Number(200), 220, 120, 90, 60);
+            m_cboxColor = FormLayout.Row(this, ShowBoxLanguage.GetString("String43"), List(27, 39), 20, 150, 120, 120);
+            m_cboxOri = FormLayout.Row(this, ShowBoxLanguage.GetString("String44"), List(23, 26, 50), 20, 180, 120, 120);
+            Controls.Add(new Label { Text = ShowBoxLanguage.GetString("String45"), Location = new Point(20, 213), AutoSize = true, ForeColor = Color.White });
+            m_numPos = Numbers(new[] { "X", "Y", "Z" }, 235);
+
+            m_cboxClock.SelectedIndex = Math.Max(scheme.m_nClockType - 1, 0);
+            int[] clock = { scheme.m_nClockX, scheme.m_nClockY, scheme.m_nClockW, scheme.m_nClockH };
+            for (int i = 0; i < 4; i++)
+                m_numClock[i].Value = clock[i];
+            m_tboxWord.Text = scheme.m_strTextContent;
+            m_numSpeed.Value = scheme.m_nMoveSpeed;
+            m_numSize.Value = scheme.m_nWordSize;
+            m_cboxColor.SelectedIndex = scheme.m_nWordColor;
+            m_cboxOri.SelectedIndex = scheme.m_nWordOri;
+            int[] pos = { scheme.m_nWordPosX, scheme.m_nWordPosY, scheme.m_nWordPosZ };
+            for (int i = 0; i < 3; i++)
+                m_numPos[i].Value = pos[i];
+        }
+
+        public void step2Finish()
+        {
+            m_cTimingScheme.m_nClockType = m_cboxClock.SelectedIndex + 1;
+            m_cTimingScheme.m_nClockX = (int)m_numClock[0].Value;
+            m_cTimingScheme.m_nClockY = (int)m_numClock[1].Value;
+            m_cTimingScheme.m_nClockW = (int)m_numClock[2].Value;
+            m_cTimingScheme.m_nClockH = (int)m_numClock[3].Value;
+            m_cTimingScheme.m_strTextContent = m_tboxWord.Text;
+            m_cTimingScheme.m_nMoveSpeed = (int)m_numSpeed.Value;
+            m_cTimingScheme.m_nWordSize = (int)m_numSize.Value;
+            m_cTimingScheme.m_nWordColor = m_cboxColor.SelectedIndex;
+            m_cTimingScheme.m_nWordOri = m_cboxOri.SelectedIndex;
+            m_cTimingScheme.m_nWordPosX = (int)m_numPos[0].Value;
+            m_cTimingScheme.m_nWordPosY = (int)m_numPos[1].Value;
+            m_cTimingScheme.m_nWordPosZ = (int)m_numPos[2].Value;
+        }
+    }
+
+    /// <summary>
+    /// 第三步：方案的播放列表，从设备的媒体中添加
+    /// </summary>
+    public class UCStep3 : UserControl
+    {
+        /// <summary>
+        /// Raised by the add button; the wizard asks the device for its media, and the chosen
+        /// files come back through AddVideoToList.
+        /// </summary>
+        public event EventHandler GetDeviceAllMediaEvent;
+
+        private readonly CTimingScheme m_cTimingScheme;
+        private readonly List<string> m_listPlay;
+        private readonly ListBox m_lBoxPlay;
+
+        public UCStep3(CTimingScheme scheme)
+        {
+            m_cTimingScheme = scheme;
+            m_listPlay = new List<string>(scheme.m_listPlay);
+            Dock = DockStyle.Fill;
+            Controls.Add(new Label { Text = ShowBoxLanguage.GetString("String67"), Location = new Point(20, 15), AutoSize = true, ForeColor = Color.White });
+            m_lBoxPlay = new ListBox { Location = new Point(20, 40), Size = new Size(320, 220) };
+            Controls.Add(m_lBoxPlay);
+            FormLayout.Button(this, ShowBoxLanguage.GetString("String68"), 355, 40, 90).Click += delegate
+            {
+                if (GetDeviceAllMediaEvent != null)
+                    GetDeviceAllMediaEvent(this, EventArgs.Empty);
+            };
+            FormLayout.Button(this, ShowBoxLanguage.GetString("String69"), 355, 75, 90).Click += delegate
+            {
+                if (m_lBoxPlay.SelectedIndex == -1)
+                    return;
+                m_listPlay.RemoveAt(m_lBoxPlay.SelectedIndex);
+                ShowList();
+            };
+            ShowList();
+        }
+
+        private void ShowList()
+        {
+            m_lBoxPlay.Items.Clear();
+            foreach (string strPath in m_listPlay)
+                m_lBoxPlay.Items.Add(Path.GetFileName(strPath));
+        }
+
+        public void AddVideoToList(List<string> listVideo)
+        {
+            m_listPlay.AddRange(listVideo);
+            ShowList();
+        }
+
+        public void Step3Finsh()
+        {
+            m_cTimingScheme.m_listPlay = new List<string>(m_listPlay);
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace ElteRio.Video
+{
+    /// <summary>
+    /// 设备中的媒体：勾选要添加的文件
+    /// </summary>
+    public class FrmDeviceMedia : FrmOkCancel
+    {
+        private readonly List<string> m_listMedia;
+        private readonly CheckedListBox m_lBoxMedia;
+
+        public FrmDeviceMedia(List<string> listMedia) : base(ShowBoxLanguage.GetString("String63"), 420, 360)
+        {
+            m_listMedia = listMedia;
+            m_lBoxMedia = new CheckedListBox { Location = new Point(12, 12), Size = new Size(396, 290), CheckOnClick = true };
+            foreach (string strPath in listMedia)
+                m_lBoxMedia.Items.Add(Path.GetFileName(strPath));
+            Controls.Add(m_lBoxMedia);
+        }
+
+        /// <summary>
+        /// The device paths of the ticked files, in list order.
+        /// </summary>
+        public List<string> GetSelectList()
+        {
+            List<string> listSelect = new List<string>();
+            foreach (int nIndex in m_lBoxMedia.CheckedIndices)
+                listSelect.Add(m_listMedia[nIndex]);
+            return listSelect;
+        }
+    }
+
+    /// <summary>
+    /// 删除播放项的确认：m_bDeleteLoccal为真时连同设备中的文件一起删除
+    /// </summary>
+    public class FrmDeletePlayList : FrmOkCancel
+    {
+        public bool m_bDeleteLoccal = false;
+
+        public FrmDeletePlayList() : base(Application.ProductName, 380, 130)
+        {
+            Label lblAsk = new Label { Text = ShowBoxLanguage.GetString("String64"), Location = new Point(12, 15), Size = new Size(356, 20), ForeColor = Color.White };
+            CheckBox checkFile = new CheckBox { Text = ShowBoxLanguage.GetString("String65"), Location = new Point(12, 45), Size = new Size(356, 22), ForeColor = Color.White };
+            checkFile.CheckedChanged += delegate { m_bDeleteLoccal = checkFile.Checked; };
+            Controls.Add(lblAsk);
+            Controls.Add(checkFile);
+        }
+    }
+}
