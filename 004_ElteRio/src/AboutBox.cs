@@ -12,7 +12,8 @@ namespace ElteRio
         public AboutBox()
         {
             Assembly assembly = Assembly.GetExecutingAssembly();
-            Text = Application.ProductName;
+            string strProduct = ((AssemblyProductAttribute)assembly.GetCustomAttribute(typeof(AssemblyProductAttribute))).Product;
+            Text = strProduct;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = false;
@@ -20,7 +21,7 @@ namespace ElteRio
             ShowInTaskbar = false;
             ClientSize = new Size(400, 200);
             Label lblInfo = new Label { Location = new Point(20, 20), Size = new Size(360, 120) };
-            lblInfo.Text = Application.ProductName + "\r\n\r\n" + ShowBoxLanguage.GetString("String8") + " " + Application.ProductVersion + "\r\n\r\n"
+            lblInfo.Text = strProduct + "\r\n\r\n" + ShowBoxLanguage.GetString("String8") + " " + assembly.GetName().Version + "\r\n\r\n"
                 + ((AssemblyDescriptionAttribute)assembly.GetCustomAttribute(typeof(AssemblyDescriptionAttribute))).Description;
             Button btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(300, 155), Size = new Size(80, 28) };
             Controls.Add(lblInfo);

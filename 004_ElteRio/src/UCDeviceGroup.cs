@@ -67,7 +67,7 @@ namespace ElteRio
 
         public UCDeviceGroup(int nGroup, CGroupData group, I_WindowInterface iparent)
             : base(nGroup, (group.m_strGroupName ?? ShowBoxLanguage.GetString("String7")) + " (" + group.m_listDevice.Count + ")",
-                  Color.FromArgb(0, 92, 157), iparent)
+                  Color.FromArgb(0, 70, 120), iparent)
         {
             m_nGroup = nGroup;
             Font = new Font(Font, FontStyle.Bold);

@@ -16,7 +16,7 @@ namespace ElteRio.Video
         public FrmDeviceMedia(List<string> listMedia) : base(ShowBoxLanguage.GetString("String63"), 420, 360)
         {
             m_listMedia = listMedia;
-            m_lBoxMedia = new CheckedListBox { Location = new Point(12, 12), Size = new Size(396, 290), CheckOnClick = true };
+            m_lBoxMedia = new CheckedListBox { Location = new Point(12, 12), Size = new Size(396, 290), CheckOnClick = true, BackColor = SystemColors.Window };
             foreach (string strPath in listMedia)
                 m_lBoxMedia.Items.Add(Path.GetFileName(strPath));
             Controls.Add(m_lBoxMedia);

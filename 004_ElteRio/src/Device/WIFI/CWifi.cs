@@ -79,7 +79,7 @@ namespace ElteRio.Device.WIFI
         public FrmWifiList() : base(ShowBoxLanguage.GetString("String71"), 320, 300)
         {
             List<WIFISSID> listWifi = new CWifi().ScanSSID();
-            ListBox lBoxWifi = new ListBox { Location = new Point(12, 12), Size = new Size(296, 230) };
+            ListBox lBoxWifi = new ListBox { Location = new Point(12, 12), Size = new Size(296, 230), BackColor = SystemColors.Window };
             foreach (WIFISSID wifi in listWifi)
                 lBoxWifi.Items.Add(wifi.SSID);
             Controls.Add(lBoxWifi);

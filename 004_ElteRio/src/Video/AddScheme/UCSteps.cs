@@ -148,7 +148,7 @@ namespace ElteRio.Video.AddScheme
             m_listPlay = new List<string>(scheme.m_listPlay);
             Dock = DockStyle.Fill;
             Controls.Add(new Label { Text = ShowBoxLanguage.GetString("String67"), Location = new Point(20, 15), AutoSize = true, ForeColor = Color.White });
-            m_lBoxPlay = new ListBox { Location = new Point(20, 40), Size = new Size(320, 220) };
+            m_lBoxPlay = new ListBox { Location = new Point(20, 40), Size = new Size(320, 220), BackColor = SystemColors.Window };
             Controls.Add(m_lBoxPlay);
             FormLayout.Button(this, ShowBoxLanguage.GetString("String68"), 355, 40, 90).Click += delegate
             {
