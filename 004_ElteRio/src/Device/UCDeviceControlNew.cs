@@ -133,7 +133,6 @@ namespace ElteRio.Device
             FormLayout.Button(this, ShowBoxLanguage.GetString("String90"), 725, 410, 75).Click += delegate { Send(m => m.CloseLedTest(m_cDeviceData, m_cboxTest.SelectedIndex + 1)); };
             FormLayout.Button(this, ShowBoxLanguage.GetString("String91"), 805, 410, 75).Click += delegate { Send(m => m.PauseLedTest(m_cDeviceData, m_cboxTest.SelectedIndex + 1)); };
             FormLayout.Button(this, ShowBoxLanguage.GetString("String88"), 590, 445, 290).Click += delegate { Send(m => m.SetIntegrationTest(m_cDeviceData)); };
-            Enabled = false;
         }
 
         /// <summary>
@@ -162,7 +161,6 @@ namespace ElteRio.Device
         {
             m_cDeviceData = select ? device : null;
             m_SystemPar = null;
-            Enabled = m_cDeviceData != null;
             m_lblDevice.Text = select ? device.m_strUserName + "  " + device.m_strIp : "";
         }
 

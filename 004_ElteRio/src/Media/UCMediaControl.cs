@@ -211,6 +211,9 @@ namespace ElteRio.Media
         public void LoadDevice(CDeviceData device, bool select)
         {
             DeleteLocalFile();
+            // The group may have been closed in this panel's own tree.
+            if (m_nSelectGroup == -1)
+                SetSelectGroup(0);
             m_nSelectDevice = select ? m_listGroupData[m_nSelectGroup].m_listDevice.IndexOf(device) : -1;
             for (int i = 0; i < m_listUCDevice.Count; i++)
             {
