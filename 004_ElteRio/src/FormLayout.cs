@@ -19,6 +19,21 @@ namespace ElteRio
             return ctrl;
         }
 
+        /// <summary>
+        /// A drop-down list of the messages String{nFirst} to String{nLast}, then the more ones,
+        /// the first chosen.
+        /// </summary>
+        public static ComboBox List(int nFirst, int nLast, params int[] more)
+        {
+            ComboBox cbox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            for (int i = nFirst; i <= nLast; i++)
+                cbox.Items.Add(ShowBoxLanguage.GetString("String" + i));
+            foreach (int i in more)
+                cbox.Items.Add(ShowBoxLanguage.GetString("String" + i));
+            cbox.SelectedIndex = 0;
+            return cbox;
+        }
+
         public static NumericUpDown Number(int nMax)
         {
             return new NumericUpDown { Maximum = nMax };

@@ -37,15 +37,6 @@ namespace ElteRio.Device
             return new TrackBar { Maximum = nMax, TickStyle = TickStyle.None, AutoSize = false, Height = 24 };
         }
 
-        private static ComboBox List(int nFirst, int nLast)
-        {
-            ComboBox cbox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            for (int i = nFirst; i <= nLast; i++)
-                cbox.Items.Add(ShowBoxLanguage.GetString("String" + i));
-            cbox.SelectedIndex = 0;
-            return cbox;
-        }
-
         private T Place<T>(T ctrl, int x, int y, int nWidth) where T : Control
         {
             ctrl.Location = new Point(x, y);
@@ -105,7 +96,7 @@ namespace ElteRio.Device
             FormLayout.Button(this, "...", 145, 380, 40).Click += btnBackColor_Click;
 
             //时钟
-            m_cboxClock = FormLayout.Row(this, ShowBoxLanguage.GetString("String16"), List(12, 15), 300, 230, 90, 180);
+            m_cboxClock = FormLayout.Row(this, ShowBoxLanguage.GetString("String16"), FormLayout.List(12, 15), 300, 230, 90, 180);
             string[] names = { "X", "Y", ShowBoxLanguage.GetString("String21"), ShowBoxLanguage.GetString("String22") };
             for (int i = 0; i < 4; i++)
                 m_numClock[i] = FormLayout.Row(this, names[i], FormLayout.Number(4096), 300 + (i % 2) * 140, 260 + (i / 2) * 30, 60, 70);
@@ -117,7 +108,7 @@ namespace ElteRio.Device
 
             //屏幕测试：灰度、渐变、扫描线、查找位置；关闭、暂停所选测试；整合测试
             Controls.Add(new Label { Text = ShowBoxLanguage.GetString("String83"), Location = new Point(590, 230), AutoSize = true, ForeColor = Color.White });
-            ComboBox cboxGrayColor = List(27, 39), cboxGradColor = List(27, 39);
+            ComboBox cboxGrayColor = FormLayout.List(27, 39), cboxGradColor = FormLayout.List(27, 39);
             NumericUpDown numGray = FormLayout.Number(255), numGrad = FormLayout.Number(100);
             NumericUpDown[] numScan = { FormLayout.Number(10), FormLayout.Number(100), FormLayout.Number(1000) };
             NumericUpDown[] numLook = { FormLayout.Number(4096), FormLayout.Number(4096) };
@@ -129,7 +120,7 @@ namespace ElteRio.Device
             Start(1).Click += delegate { Send(m => m.SetGradTest(m_cDeviceData, cboxGradColor.SelectedIndex, (int)numGrad.Value)); };
             Start(2).Click += delegate { Send(m => m.SetScanLineTest(m_cDeviceData, (int)numScan[0].Value, (int)numScan[1].Value, (int)numScan[2].Value)); };
             Start(3).Click += delegate { Send(m => m.LookLedPosition(m_cDeviceData, (int)numLook[0].Value, (int)numLook[1].Value)); };
-            m_cboxTest = Place(List(84, 87), 590, 410, 130);
+            m_cboxTest = Place(FormLayout.List(84, 87), 590, 410, 130);
             FormLayout.Button(this, ShowBoxLanguage.GetString("String90"), 725, 410, 75).Click += delegate { Send(m => m.CloseLedTest(m_cDeviceData, m_cboxTest.SelectedIndex + 1)); };
             FormLayout.Button(this, ShowBoxLanguage.GetString("String91"), 805, 410, 75).Click += delegate { Send(m => m.PauseLedTest(m_cDeviceData, m_cboxTest.SelectedIndex + 1)); };
             FormLayout.Button(this, ShowBoxLanguage.GetString("String88"), 590, 445, 290).Click += delegate { Send(m => m.SetIntegrationTest(m_cDeviceData)); };

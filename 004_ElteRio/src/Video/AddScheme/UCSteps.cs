@@ -62,16 +62,6 @@ namespace ElteRio.Video.AddScheme
         private readonly NumericUpDown m_numSize;
         private readonly NumericUpDown[] m_numPos;
 
-        private static ComboBox List(int nFirst, int nLast, params int[] more)
-        {
-            ComboBox cbox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            for (int i = nFirst; i <= nLast; i++)
-                cbox.Items.Add(ShowBoxLanguage.GetString("String" + i));
-            foreach (int i in more)
-                cbox.Items.Add(ShowBoxLanguage.GetString("String" + i));
-            return cbox;
-        }
-
         private NumericUpDown[] Numbers(string[] names, int y)
         {
             NumericUpDown[] nums = new NumericUpDown[names.Length];
@@ -85,13 +75,13 @@ namespace ElteRio.Video.AddScheme
             m_cTimingScheme = scheme;
             Dock = DockStyle.Fill;
             //时钟类别 1.数字式 2.数字式动态数字 3.表盘时钟 4.表盘时钟动态数字
-            m_cboxClock = FormLayout.Row(this, ShowBoxLanguage.GetString("String16"), List(12, 15), 20, 15, 120, 200);
+            m_cboxClock = FormLayout.Row(this, ShowBoxLanguage.GetString("String16"), FormLayout.List(12, 15), 20, 15, 120, 200);
             m_numClock = Numbers(new[] { "X", "Y", ShowBoxLanguage.GetString("String21"), ShowBoxLanguage.GetString("String22") }, 45);
             m_tboxWord = FormLayout.Row(this, ShowBoxLanguage.GetString("String40"), new TextBox(), 20, 90, 120, 300);
             m_numSpeed = FormLayout.Row(this, ShowBoxLanguage.GetString("String41"), FormLayout.Number(100), 20, 120, 120, 60);
             m_numSize = FormLayout.Row(this, ShowBoxLanguage.GetString("String42"), FormLayout.Number(200), 220, 120, 90, 60);
-            m_cboxColor = FormLayout.Row(this, ShowBoxLanguage.GetString("String43"), List(27, 39), 20, 150, 120, 120);
-            m_cboxOri = FormLayout.Row(this, ShowBoxLanguage.GetString("String44"), List(23, 26, 50), 20, 180, 120, 120);
+            m_cboxColor = FormLayout.Row(this, ShowBoxLanguage.GetString("String43"), FormLayout.List(27, 39), 20, 150, 120, 120);
+            m_cboxOri = FormLayout.Row(this, ShowBoxLanguage.GetString("String44"), FormLayout.List(23, 26, 50), 20, 180, 120, 120);
             Controls.Add(new Label { Text = ShowBoxLanguage.GetString("String45"), Location = new Point(20, 213), AutoSize = true, ForeColor = Color.White });
             m_numPos = Numbers(new[] { "X", "Y", "Z" }, 235);
 
