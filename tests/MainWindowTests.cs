@@ -374,19 +374,27 @@ namespace ElteRio.Tests
             return device;
         }
 
+        /// <summary>
+        /// Drags the device panel's brightness bar to the value, and waits for the command.
+        /// </summary>
+        private void SetBrightness(UCDeviceControlNew device, int nValue)
+        {
+            TrackBar bright = App.Get<TrackBar>(device, "m_tbrBrightness");
+            m_app.Run(() =>
+            {
+                bright.Value = nValue;
+                typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(bright, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            });
+            Assert.Equal(nValue, (int)m_hall.Next(0x55, 10)["content"]["brightness"]);
+        }
+
         [Fact]
         public void SelectingAPlayerShowsItsSettingsAndTheControlsSendTheValuesSet()
         {
             UCDeviceControlNew device = LoadSettings();
             Assert.Equal(80, m_app.Run(() => App.Get<TrackBar>(device, "m_tbrVolume").Maximum));
-            TrackBar bright = App.Get<TrackBar>(device, "m_tbrBrightness");
-            m_app.Run(() =>
-            {
-                bright.Value = 40;
-                typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(bright, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-            });
-            Assert.Equal(40, (int)m_hall.Next(0x55, 10)["content"]["brightness"]);
+            SetBrightness(device, 40);
             m_app.Run(() => device.Controls.OfType<Button>().First(b => b.Text == "Set clock").PerformClick());
             Assert.Equal(new[] { 3, 10, 20, 200, 80 }, m_hall.Next(0x55, 4)["content"]["arr"].Values<int>());
             m_app.Run(() => device.Controls.OfType<Button>().First(b => b.Text == "Time from this PC").PerformClick());
@@ -397,9 +405,11 @@ namespace ElteRio.Tests
         }
 
         [Fact]
-        public void AdvancedSettingsStartFromThePlayersAndRefuseSafetyWithoutADeviceName()
+        public void AdvancedSettingsStartFromThePlayersKeepThePanelsBrightnessAndRefuseSafetyWithoutADeviceName()
         {
             UCDeviceControlNew device = LoadSettings();
+            // a brightness set in the panel goes out again with the advanced settings
+            SetBrightness(device, 35);
             FrmAdvanceSet dlg = m_app.Open<FrmAdvanceSet>(() => device.Controls.OfType<Button>().First(b => b.Text == "Advanced settings").PerformClick());
             Assert.Equal("Office", m_app.Run(() => App.Get<Label>(dlg, "lblSSID").Text));
             Assert.Equal(new object[] { "06:00:00" }, m_app.Run(() => App.Get<ListBox>(dlg, "listBoxTime").Items.Cast<object>().ToArray()));
@@ -424,6 +434,7 @@ namespace ElteRio.Tests
             Assert.Equal(1, (int)set["safty"]);
             Assert.Equal("Office", (string)set["ssid"]);
             Assert.Equal("06:00:00", (string)set["restart"]);
+            Assert.Equal(35, (int)set["brightness"]);
         }
 
         [Fact]

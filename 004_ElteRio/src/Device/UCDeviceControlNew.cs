@@ -83,7 +83,13 @@ namespace ElteRio.Device
 
             //显示：亮度、颜色、音量、背景色
             m_tbrBrightness = FormLayout.Row(this, ShowBoxLanguage.GetString("String80"), Bar(100), 10, 230, 90, 180);
-            m_tbrBrightness.MouseUp += delegate { Send(m => m.SetDeviceBrightness(m_cDeviceData, m_tbrBrightness.Value)); };
+            m_tbrBrightness.MouseUp += delegate
+            {
+                // FrmAdvanceSet sends the settings it is given back with its own: keep them in step.
+                if (m_SystemPar != null)
+                    m_SystemPar.brightness = m_tbrBrightness.Value;
+                Send(m => m.SetDeviceBrightness(m_cDeviceData, m_tbrBrightness.Value));
+            };
             m_tbrVolume = FormLayout.Row(this, ShowBoxLanguage.GetString("String57"), Bar(100), 10, 260, 90, 180);
             m_tbrVolume.MouseUp += delegate { Send(m => m.SetDeivceVolume(m_cDeviceData, m_tbrVolume.Value)); };
             string[] colors = { ShowBoxLanguage.GetString("String27"), ShowBoxLanguage.GetString("String28"), ShowBoxLanguage.GetString("String29") };
@@ -245,6 +251,8 @@ namespace ElteRio.Device
             if (m_cDeviceData == null || dlg.ShowDialog() != DialogResult.OK)
                 return;
             m_plBackColor.BackColor = dlg.Color;
+            if (m_SystemPar != null)
+                m_SystemPar.bg_color = dlg.Color.ToArgb() & 0xFFFFFF;
             Send(m => m.SetDeviceBackColor(m_cDeviceData, dlg.Color.ToArgb() & 0xFFFFFF));
         }
 
