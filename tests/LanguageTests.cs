@@ -7,27 +7,33 @@ namespace ElteRio.Tests
 {
     public class LanguageTests
     {
-        private static string MainWindowText()
+        /// <summary>
+        /// The main window's video label and its play control's play list label.
+        /// </summary>
+        private static string[] MainWindowTexts()
         {
-            string strText = null;
+            string[] texts = null;
             UiThread.Run(() =>
             {
                 using (FrmGaldefenStudioNew form = new FrmGaldefenStudioNew())
-                    strText = App.Get<Label>(form, "lblVideoControl").Text;
+                {
+                    Control playControl = App.Get<Control>(App.Get<Control>(form, "m_ucVideoControl"), "m_ucPlayControl");
+                    texts = new[] { App.Get<Label>(form, "lblVideoControl").Text, App.Get<Label>(playControl, "label2").Text };
+                }
             });
-            return strText;
+            return texts;
         }
 
         [Fact]
-        public void TheSavedLanguageChoiceGivesTheMainWindowItsTextsAndNoChoiceMeansEnglish()
+        public void TheSavedLanguageChoiceGivesTheMainWindowAndItsPanelsTheirTextsAndNoChoiceMeansEnglish()
         {
             string strFile = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Setting.ini");
             File.Delete(strFile);
-            Assert.Equal("Video", MainWindowText());
+            Assert.Equal(new[] { "Video", "Play list" }, MainWindowTexts());
             LanguageOperate.WriteDefaultLanguage(StringOperate.GetStringLastLine("-CHS"));
             try
             {
-                Assert.Equal("视音频控制", MainWindowText());
+                Assert.Equal(new[] { "视音频控制", "播放列表" }, MainWindowTexts());
             }
             finally
             {

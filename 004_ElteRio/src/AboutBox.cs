@@ -23,7 +23,7 @@ namespace ElteRio
             Label lblInfo = new Label { Location = new Point(20, 20), Size = new Size(360, 120) };
             lblInfo.Text = strProduct + "\r\n\r\n" + ShowBoxLanguage.GetString("String8") + " " + assembly.GetName().Version + "\r\n\r\n"
                 + ((AssemblyDescriptionAttribute)assembly.GetCustomAttribute(typeof(AssemblyDescriptionAttribute))).Description;
-            Button btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(300, 155), Size = new Size(80, 28) };
+            Button btnOK = new Button { Text = ShowBoxLanguage.GetString("String70"), DialogResult = DialogResult.OK, Location = new Point(300, 155), Size = new Size(80, 28) };
             Controls.Add(lblInfo);
             Controls.Add(btnOK);
             AcceptButton = btnOK;
