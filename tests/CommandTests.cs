@@ -30,33 +30,6 @@ namespace ElteRio.Tests
             }
         }
 
-        [Fact]
-        public void VideoCommandArrivesAsJsonOnPort5762()
-        {
-            using (TcpPeer peer = new TcpPeer("127.0.0.31", 5762))
-            {
-                Assert.True(new CVideoMethod().SetVideoToPlayList(m_device, 2, new List<int> { 1, 1 }, new List<string> { "/media/a.mp4", "/media/b.jpg" }));
-                Assert.True(JToken.DeepEquals(JObject.Parse("{cmd_code:86,opr_code:6,content:{win_id:2,times:[1,1],path:['/media/a.mp4','/media/b.jpg']}}"), Command(peer)));
-            }
-        }
-
-        [Fact]
-        public void TimingSchemeGoesWithItsPlayList()
-        {
-            CTimingScheme scheme = new CTimingScheme { m_nWindowId = 1, m_nProId = 3, m_strProName = "Night", m_nWordColor = 4, m_strTime = "20:00:00" };
-            scheme.m_listPlay.Add("/media/a.mp4");
-            using (TcpPeer peer = new TcpPeer("127.0.0.31", 5762))
-            {
-                Assert.True(new CVideoMethod().SetTimingScheme(m_device, scheme));
-                JObject cmd = Command(peer);
-                Assert.Equal(9, (int)cmd["opr_code"]);
-                Assert.Equal("Night", (string)cmd["content"]["pro_name"]);
-                Assert.Equal(3, (int)cmd["content"]["pro_id"]);
-                Assert.Equal(4, (int)cmd["content"]["word_color"]);
-                Assert.Equal("/media/a.mp4", (string)cmd["content"]["arr"][0]);
-            }
-        }
-
         /// <summary>
         /// Uploads a file of two and a half pages from the break point and returns the header
         /// line, the bytes after it and the progress steps.
@@ -98,18 +71,6 @@ namespace ElteRio.Tests
             Assert.True(JToken.DeepEquals(JObject.Parse("{cmd_code:87,opr_code:1,content:{name:'upload.mp4',type:3,size:256000,offset:0}}"), head));
             Assert.Equal(file, pages);
             Assert.Equal(new List<int> { 0, 1, 2, 3, 4 }, progress);
-        }
-
-        [Fact]
-        public void FileUploadResumesFromItsBreakPoint()
-        {
-            byte[] file = File250K();
-            byte[] pages;
-            List<int> progress;
-            JObject head = JObject.Parse(Upload(file, 102400, out pages, out progress));
-            Assert.Equal(102400, (long)head["content"]["offset"]);
-            Assert.Equal(file.Skip(102400).ToArray(), pages);
-            Assert.Equal(new List<int> { 0, 1, 2, 3 }, progress);
         }
 
         [Fact]

@@ -128,10 +128,10 @@ namespace ElteRio.Tests
         }
 
         [Theory]
-        [InlineData(11)]   // no name length
-        [InlineData(15)]   // the name cut short
-        [InlineData(22)]   // no window count
-        [InlineData(30)]   // the windows cut short
+        [InlineData(11)]   // first check: no user id and name length (bytes 6 to 11)
+        [InlineData(15)]   // second check: the name or the password length after it cut short
+        [InlineData(21)]   // third check: the password or the window count (byte 21) after it cut short
+        [InlineData(30)]   // fourth check: the windows or the address after them cut short
         public void AnalysisHeartRefusesAShortPacket(int nLength)
         {
             byte[] full = PlayerHeartbeat("Hall", 1, 2);

@@ -117,7 +117,8 @@ namespace System.Management
             {
                 IPInterfaceProperties ip = nic.GetIPProperties();
                 var addresses = ip.UnicastAddresses.OrderBy(a => a.Address.AddressFamily == AddressFamily.InterNetwork ? 0 : 1).ToList();
-                bool bEnabled = nic.OperationalStatus == OperationalStatus.Up && addresses.Count > 0;
+                // Mono reports the loopback as Unknown, never Up: it counts as up.
+                bool bEnabled = (nic.OperationalStatus == OperationalStatus.Up || nic.NetworkInterfaceType == NetworkInterfaceType.Loopback) && addresses.Count > 0;
                 if (bEnabledOnly && !bEnabled)
                     continue;
                 list.Add(new ManagementObject(new Dictionary<string, object>

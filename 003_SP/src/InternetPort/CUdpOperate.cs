@@ -136,10 +136,12 @@ namespace SP.InternetPort
             {
                 byReply = udp.Receive(ref ep);
             }
-            catch (SocketException ex) when (ex.SocketErrorCode == SocketError.TimedOut || ex.SocketErrorCode == SocketError.WouldBlock
-                || ex.SocketErrorCode == SocketError.ConnectionReset)
+            catch (SocketException ex)
             {
                 //超时，或Windows报告某地址无人监听
+                if (ex.SocketErrorCode != SocketError.TimedOut && ex.SocketErrorCode != SocketError.WouldBlock
+                    && ex.SocketErrorCode != SocketError.ConnectionReset)
+                    throw;
                 return;
             }
             string strIp = ep.Address.ToString();

@@ -7,14 +7,6 @@ using SP.Utilities;
 namespace ElteRio.Media
 {
     /// <summary>
-    /// 文件行的宿主：勾选改变时回调
-    /// </summary>
-    public interface MediaInterface
-    {
-        void SetFileCheck(int nIndex, bool bValue);
-    }
-
-    /// <summary>
     /// 媒体文件行（61像素高）：勾选框、文件名；本地文件另有上传进度，按页计
     /// </summary>
     public class UCFile : UserControl

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.Data;
@@ -51,84 +50,5 @@ namespace ElteRio.Video
             if (m_cDeviceData != null)
                 m_tboxInfo.Text = strInfo;
         }
-    }
-
-    /// <summary>
-    /// 窗体设置：设备回复的窗口参数
-    /// </summary>
-    public class UCWindowSet : UCTextView
-    {
-        public UCWindowSet() : base(ShowBoxLanguage.GetString("String52"))
-        {
-        }
-
-        public void UnselectDevice()
-        {
-            Unselect();
-        }
-
-        public void UpdateWindowPar(ReceiveWindowInfo info)
-        {
-            string[] modes = { ShowBoxLanguage.GetString("String58"), ShowBoxLanguage.GetString("String59"),
-                ShowBoxLanguage.GetString("String60"), ShowBoxLanguage.GetString("String61") };
-            ReceiveWindowInfo.Content c = info.content;
-            ShowInfo(ShowBoxLanguage.GetString("String4") + c.win_id + "\r\n"
-                + ShowBoxLanguage.GetString("String45") + ": " + c.x + ", " + c.y + "\r\n"
-                + ShowBoxLanguage.GetString("String53") + ": " + c.width + " x " + c.height + "\r\n"
-                + ShowBoxLanguage.GetString("String54") + ": " + (c.play_mode >= 0 && c.play_mode < modes.Length ? modes[c.play_mode] : c.play_mode.ToString()) + "\r\n"
-                + ShowBoxLanguage.GetString("String55") + ": " + c.switch_mode + "\r\n"
-                + ShowBoxLanguage.GetString("String56") + ": " + c.switch_time + "\r\n"
-                + ShowBoxLanguage.GetString("String57") + ": " + c.vol);
-        }
-    }
-
-    /// <summary>
-    /// 插播文字：设备的单条滚动文字
-    /// </summary>
-    public class UCPlayText : UCTextView
-    {
-        public UCPlayText() : base(ShowBoxLanguage.GetString("String40"))
-        {
-        }
-
-        public void UnSelectDevice()
-        {
-            Unselect();
-        }
-
-        public void UpdateText(ReceiveDeviceText text)
-        {
-            ShowInfo(text.content.text);
-        }
-    }
-
-    /// <summary>
-    /// 多行文字：设备的多条文字，每条一行
-    /// </summary>
-    public class UCPlayTextNew : UCTextView
-    {
-        public UCPlayTextNew() : base(ShowBoxLanguage.GetString("String62"))
-        {
-        }
-
-        public void UnSelectDevice()
-        {
-            Unselect();
-        }
-
-        public void UpdateMutiText(List<MutiTextContent> list)
-        {
-            List<string> lines = new List<string>();
-            foreach (MutiTextContent text in list)
-                lines.Add(text.id + ". " + text.text);
-            ShowInfo(string.Join("\r\n", lines.ToArray()));
-        }
-    }
-
-    /// <summary>
-    /// 动画效果：尚无内容的面板
-    /// </summary>
-    public class UCAnimation : UserControl
-    {
     }
 }

@@ -1,52 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using ElteRio.Data;
 
 namespace ElteRio.Video.AddScheme
 {
-    /// <summary>
-    /// 第一步：方案名称、开始时间、是否执行
-    /// </summary>
-    public class UCStep1 : UserControl
-    {
-        private readonly CTimingScheme m_cTimingScheme;
-        private readonly TextBox m_tboxName;
-        private readonly DateTimePicker m_dtpTime;
-        private readonly CheckBox m_checkExec;
-
-        public UCStep1(CTimingScheme scheme)
-        {
-            m_cTimingScheme = scheme;
-            Dock = DockStyle.Fill;
-            m_tboxName = FormLayout.Row(this, ShowBoxLanguage.GetString("String66"), new TextBox(), 20, 20, 120, 250);
-            m_dtpTime = FormLayout.Row(this, ShowBoxLanguage.GetString("String49"), new DateTimePicker { Format = DateTimePickerFormat.Time, ShowUpDown = true }, 20, 55, 120, 120);
-            m_checkExec = FormLayout.Row(this, ShowBoxLanguage.GetString("String46"), new CheckBox(), 20, 90, 120, 30);
-            m_tboxName.Text = scheme.m_strProName;
-            DateTime dtTime;
-            if (DateTime.TryParse(scheme.m_strTime, out dtTime))
-                m_dtpTime.Value = dtTime;
-            m_checkExec.Checked = scheme.m_nIsExec == 1;
-        }
-
-        /// <summary>
-        /// A name made only of spaces counts as empty.
-        /// </summary>
-        public bool CanNext()
-        {
-            return m_tboxName.Text.Trim() != "";
-        }
-
-        public void step1Finish()
-        {
-            m_cTimingScheme.m_strProName = m_tboxName.Text.Trim();
-            m_cTimingScheme.m_strTime = m_dtpTime.Value.ToString("HH:mm:ss");
-            m_cTimingScheme.m_nIsExec = m_checkExec.Checked ? 1 : 0;
-        }
-    }
-
     /// <summary>
     /// 第二步：时钟类别、位置及大小；移动文字、速度、颜色、方向、大小、位置
     /// </summary>
@@ -114,63 +72,6 @@ namespace ElteRio.Video.AddScheme
             m_cTimingScheme.m_nWordPosX = (int)m_numPos[0].Value;
             m_cTimingScheme.m_nWordPosY = (int)m_numPos[1].Value;
             m_cTimingScheme.m_nWordPosZ = (int)m_numPos[2].Value;
-        }
-    }
-
-    /// <summary>
-    /// 第三步：方案的播放列表，从设备的媒体中添加
-    /// </summary>
-    public class UCStep3 : UserControl
-    {
-        /// <summary>
-        /// Raised by the add button; the wizard asks the device for its media, and the chosen
-        /// files come back through AddVideoToList.
-        /// </summary>
-        public event EventHandler GetDeviceAllMediaEvent;
-
-        private readonly CTimingScheme m_cTimingScheme;
-        private readonly List<string> m_listPlay;
-        private readonly ListBox m_lBoxPlay;
-
-        public UCStep3(CTimingScheme scheme)
-        {
-            m_cTimingScheme = scheme;
-            m_listPlay = new List<string>(scheme.m_listPlay);
-            Dock = DockStyle.Fill;
-            Controls.Add(new Label { Text = ShowBoxLanguage.GetString("String67"), Location = new Point(20, 15), AutoSize = true, ForeColor = Color.White });
-            m_lBoxPlay = new ListBox { Location = new Point(20, 40), Size = new Size(320, 220), BackColor = SystemColors.Window };
-            Controls.Add(m_lBoxPlay);
-            FormLayout.Button(this, ShowBoxLanguage.GetString("String68"), 355, 40, 90).Click += delegate
-            {
-                if (GetDeviceAllMediaEvent != null)
-                    GetDeviceAllMediaEvent(this, EventArgs.Empty);
-            };
-            FormLayout.Button(this, ShowBoxLanguage.GetString("String69"), 355, 75, 90).Click += delegate
-            {
-                if (m_lBoxPlay.SelectedIndex == -1)
-                    return;
-                m_listPlay.RemoveAt(m_lBoxPlay.SelectedIndex);
-                ShowList();
-            };
-            ShowList();
-        }
-
-        private void ShowList()
-        {
-            m_lBoxPlay.Items.Clear();
-            foreach (string strPath in m_listPlay)
-                m_lBoxPlay.Items.Add(Path.GetFileName(strPath));
-        }
-
-        public void AddVideoToList(List<string> listVideo)
-        {
-            m_listPlay.AddRange(listVideo);
-            ShowList();
-        }
-
-        public void Step3Finsh()
-        {
-            m_cTimingScheme.m_listPlay = new List<string>(m_listPlay);
         }
     }
 }
