@@ -31,10 +31,10 @@ namespace ElteRio.Tests
         }
 
         /// <summary>
-        /// Uploads a file of two and a half pages from the break point and returns the header
-        /// line, the bytes after it and the progress steps.
+        /// Uploads a file of two and a half pages and returns the header line, the bytes after it
+        /// and the progress steps.
         /// </summary>
-        private static string Upload(byte[] file, long lBreakPoint, out byte[] pages, out List<int> progress)
+        private static string Upload(byte[] file, out byte[] pages, out List<int> progress)
         {
             string strFile = Path.Combine(Path.GetTempPath(), "upload.mp4");
             File.WriteAllBytes(strFile, file);
@@ -44,7 +44,7 @@ namespace ElteRio.Tests
             byte[] received;
             using (TcpPeer peer = new TcpPeer("127.0.0.31", Flag.TcpPortNumber))
             {
-                Assert.True(new CVideoMethod().SendFileToDevice(new CDeviceData { m_strIp = "127.0.0.31" }, strFile, 3, lBreakPoint, bw));
+                Assert.True(new CVideoMethod().SendFileToDevice(new CDeviceData { m_strIp = "127.0.0.31" }, strFile, 3, 0, bw));
                 received = peer.Received();
             }
             int nEnd = System.Array.IndexOf(received, (byte)'\n');
@@ -67,7 +67,7 @@ namespace ElteRio.Tests
             byte[] file = File250K();
             byte[] pages;
             List<int> progress;
-            JObject head = JObject.Parse(Upload(file, 0, out pages, out progress));
+            JObject head = JObject.Parse(Upload(file, out pages, out progress));
             Assert.True(JToken.DeepEquals(JObject.Parse("{cmd_code:87,opr_code:1,content:{name:'upload.mp4',type:3,size:256000,offset:0}}"), head));
             Assert.Equal(file, pages);
             Assert.Equal(new List<int> { 0, 1, 2, 3, 4 }, progress);

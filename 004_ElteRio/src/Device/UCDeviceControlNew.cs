@@ -251,9 +251,10 @@ namespace ElteRio.Device
             if (m_cDeviceData == null || dlg.ShowDialog() != DialogResult.OK)
                 return;
             m_plBackColor.BackColor = dlg.Color;
+            int nColor = dlg.Color.ToArgb() & 0xFFFFFF;
             if (m_SystemPar != null)
-                m_SystemPar.bg_color = dlg.Color.ToArgb() & 0xFFFFFF;
-            Send(m => m.SetDeviceBackColor(m_cDeviceData, dlg.Color.ToArgb() & 0xFFFFFF));
+                m_SystemPar.bg_color = nColor;
+            Send(m => m.SetDeviceBackColor(m_cDeviceData, nColor));
         }
 
         private void btnAdvance_Click(object sender, EventArgs e)
