@@ -77,6 +77,7 @@ namespace ElteRio.Tests
                 Assert.Equal("123", dev.m_strPassword);
                 Assert.Equal(258, dev.m_nUserId);
                 Assert.Equal(new[] { 1, 2 }, dev.m_listPlayWindow.ConvertAll(w => w.m_nID));
+                Assert.Equal("127.0.0.21", dev.m_strLocalIP);
                 Assert.Contains("127.0.0.22", ips);
             }
         }

@@ -104,13 +104,19 @@ namespace ElteRio.Data
                     // Disabled adapters are skipped before their service name is examined.
                     bool bIPEnabled = (bool)mo["IPEnabled"];
                     if (!bIPEnabled)
+                    {
+                        mo.Dispose();
                         continue;
+                    }
                     // Adapters whose service name contains any of these substrings, ignoring case,
                     // never contribute an address. A null ServiceName throws here and ends in the
                     // catch.
                     if (strServiceName.ToLower().Contains("vmnetadapter") || strServiceName.ToLower().Contains("ppoe") || strServiceName.ToLower().Contains("bthpan")
                        || strServiceName.ToLower().Contains("tapvpn") || strServiceName.ToLower().Contains("ndisip") || strServiceName.ToLower().Contains("sinforvnic"))
+                    {
+                        mo.Dispose();
                         continue;
+                    }
                     string[] adds = mo["IPAddress"] as string[];
                     if (adds != null)
                     {
@@ -125,6 +131,8 @@ namespace ElteRio.Data
 
                     mo.Dispose();
                 }
+                moc.Dispose();
+                mc.Dispose();
 
                 CLogHelper.WriteLog(typeof(CDeviceProtocol), "本地IP" + arrResult.Count.ToString(), CLogHelper.LogType.DEBUG);
 
@@ -133,7 +141,7 @@ namespace ElteRio.Data
                 if (arrResult.Count > 0)
                     return arrResult[0];
                 else
-                    return "0,0,0,0";
+                    return "0.0.0.0";
             }
             catch
             {
@@ -141,7 +149,7 @@ namespace ElteRio.Data
                 if (arrResult.Count > 0)
                     return arrResult[0];
                 else
-                    return "0,0,0,0";
+                    return "0.0.0.0";
             }
         }
 

@@ -85,10 +85,9 @@ namespace ElteRio.GUI
             }
 
             by = new byte[4];
-            // The 4 address bytes are turned into a string by ASCII decoding, not formatted as
-            // dotted decimal. Bytes above 0x7F become '?'.
+            // The 4 address bytes are written as a dotted address, the form HeartPacketpage reads.
             Array.Copy(byHeart, nIndex, by, 0, 4);
-            device.m_strLocalIP = Encoding.ASCII.GetString(by);                        
+            device.m_strLocalIP = string.Join(".", by);                        
 
             return true;
         }
