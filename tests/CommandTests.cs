@@ -2,7 +2,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using ElteRio.Data;
 using ElteRio.GUI;
 using Newtonsoft.Json.Linq;
@@ -71,6 +75,59 @@ namespace ElteRio.Tests
             Assert.True(JToken.DeepEquals(JObject.Parse("{cmd_code:87,opr_code:1,content:{name:'upload.mp4',type:3,size:256000,offset:0}}"), head));
             Assert.Equal(file, pages);
             Assert.Equal(new List<int> { 0, 1, 2, 3, 4 }, progress);
+        }
+
+        [Fact]
+        public void FileUploadThatThePlayerBreaksOffReturnsFalse()
+        {
+            // one page behind the header: its write is the one that fails
+            string strFile = Path.Combine(Path.GetTempPath(), "upload.mp4");
+            File.WriteAllBytes(strFile, new byte[1000]);
+            TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.31"), Flag.TcpPortNumber);
+            listener.Start();
+            // the player takes the connection and drops it at once
+            Task.Run(() => listener.AcceptTcpClient().Client.Close(0));
+            try
+            {
+                BackgroundWorker bw = new BackgroundWorker { WorkerReportsProgress = true };
+                Assert.False(new CVideoMethod().SendFileToDevice(m_device, strFile, 3, 0, bw));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void AnUploadStuckAtOnePlayerReportsNoPagesThatAnotherPlayersUploadSent()
+        {
+            // 32 MB: more than the loopback buffers hold for a player that reads nothing
+            string strBig = Path.Combine(Path.GetTempPath(), "big.mp4");
+            File.WriteAllBytes(strBig, new byte[32 * 1024 * 1024]);
+            TcpListener stuck = new TcpListener(IPAddress.Parse("127.0.0.33"), Flag.TcpPortNumber);
+            stuck.Start();
+            Task<TcpClient> accepted = stuck.AcceptTcpClientAsync();
+            int nProgress = 0;
+            BackgroundWorker bw = new BackgroundWorker { WorkerReportsProgress = true };
+            bw.ProgressChanged += (s, e) => { lock (bw) nProgress = System.Math.Max(nProgress, e.ProgressPercentage); };
+            Task<bool> big = Task.Run(() => new CVideoMethod().SendFileToDevice(new CDeviceData { m_strIp = "127.0.0.33" }, strBig, 3, 0, bw));
+            int nStuckAt;
+            do
+            {
+                nStuckAt = nProgress;
+                Thread.Sleep(1500);
+            }
+            while (nProgress != nStuckAt);
+
+            byte[] pages;
+            List<int> progress;
+            Upload(File250K(), out pages, out progress);
+            Thread.Sleep(500);
+            Assert.Equal(nStuckAt, nProgress);
+            accepted.Result.Client.Close(0);
+            stuck.Stop();
+            Assert.True(big.Wait(10000));
+            File.Delete(strBig);
         }
 
         [Fact]

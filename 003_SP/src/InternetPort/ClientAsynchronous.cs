@@ -30,11 +30,14 @@ namespace SP.InternetPort
         private static ManualResetEvent connectDone = new ManualResetEvent(false);
         private static ManualResetEvent receiveDone = new ManualResetEvent(false);
         /// <summary>
-        /// These events are static, so every instance shares them. Send resets sendDone before each
-        /// write and waits for EndSend to set it, which keeps writes from overlapping on the
-        /// stream.
+        /// Each instance has its own. Send resets sendDone before each write and waits for EndSend
+        /// to set it, which keeps writes from overlapping on the stream.
         /// </summary>
-        private static ManualResetEvent sendDone = new ManualResetEvent(false);
+        private ManualResetEvent sendDone = new ManualResetEvent(false);
+        /// <summary>
+        /// The error of the last write, set by EndSend; Send stops at it.
+        /// </summary>
+        private Exception sendError;
        /// <summary>
        /// Returns false if any write step throws, including an empty list or a worker without
        /// WorkerReportsProgress. Progress runs from 0 up to data.Count: with 5 packets the reports
@@ -56,6 +59,8 @@ namespace SP.InternetPort
                 stream.BeginWrite(data[0], 0, data[0].Length, new AsyncCallback(EndSend), stream);
                 Console.WriteLine("当前发送的包为头包.");
                 sendDone.WaitOne();
+                if (sendError != null)
+                    throw sendError;
                 bw.ReportProgress(1);
                 //必须加上延时，不然卡的发不进去
                 System.Threading.Thread.Sleep(1000);
@@ -66,6 +71,8 @@ namespace SP.InternetPort
                     // Send.
                     stream.BeginWrite(data[i], 0, data[i].Length, new AsyncCallback(EndSend), stream);
                     sendDone.WaitOne();
+                    if (sendError != null)
+                        throw sendError;
                     Console.WriteLine("当前发送的包序号:" + (i + 1));
                     bw.ReportProgress(i + 1);
                 }
@@ -87,11 +94,12 @@ namespace SP.InternetPort
                 Console.WriteLine("EndSend");
                 sendDone.Set();
             }
-            catch
+            catch (Exception ex)
             {
                 Console.WriteLine("EndSend异常!");
-                // The event is set on failure too, so Send never blocks here. The error is only
-                // printed, and Send goes on with the next packet.
+                // The event is set on failure too, so Send never blocks here; Send then stops and
+                // returns false.
+                sendError = ex;
                 sendDone.Set();
             }
         }

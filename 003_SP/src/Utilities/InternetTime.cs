@@ -128,8 +128,9 @@ namespace SP.Utilities
                 return DateTime.MinValue;
             }
             string[] times = TimeStr.Split(p);
-            // Fields 1 and 2 of the space-separated reply are taken as the date and the time.
-            StandardDateTime = DateTime.Parse(times[1] + " " + times[2]); //获取标准时间日期
+            // Fields 1 and 2 of the space-separated reply are the date and the time, as
+            // yy-MM-dd HH:mm:ss whatever the machine's culture.
+            StandardDateTime = DateTime.ParseExact(times[1] + " " + times[2], "yy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture); //获取标准时间日期
             // Daytime servers report UTC. Adding 8 hours gives UTC+8 whatever the local machine's
             // time zone is.
             StandardDateTime = StandardDateTime.AddHours(8); //获取本地化标准时间
