@@ -70,6 +70,44 @@ namespace ElteRio.Tests
             while (packet[5] != 2);
         }
 
+        /// <summary>
+        /// The tree of the first main window's video or media panel, with three groups: it opens
+        /// group 0 whenever it is filled, and stacks the rows with the open group's devices
+        /// between its row and the next.
+        /// </summary>
+        private void CheckPanelTree(I_WindowInterface tree, System.Action<List<CGroupData>> update)
+        {
+            List<CGroupData> groups = Enumerable.Range(0, 3).Select(i => new CGroupData()).ToList();
+            groups[1].m_listDevice.AddRange(new[] { new CDeviceData { m_strIp = "127.0.0.41" }, new CDeviceData { m_strIp = "127.0.0.42" } });
+            groups[2].m_listDevice.Add(new CDeviceData { m_strIp = "127.0.0.43" });
+            System.Func<int[]> tops = () => m_app.Run(() => App.Get<List<UCDeviceGroup>>(tree, "m_listUCGroup").Select(g => g.Top).ToArray());
+            m_app.Run(() => update(groups));
+            m_app.Run(() => update(groups));
+            Assert.Equal(0, m_app.Run(() => App.Get<int>(tree, "m_nSelectGroup")));
+            m_app.Run(() => tree.SetSelectGroup(1));
+            Assert.Equal(new[] { 0, 59, 236 }, tops());
+            m_app.Run(() => tree.SetSelectGroup(1));
+            Assert.Equal(new[] { 0, 59, 118 }, tops());
+            // the first device of another group is chosen as well
+            m_app.Run(() => tree.SetSelectGroup(1));
+            m_app.Run(() => tree.SetSelectDevice(1, 0));
+            m_app.Run(() => tree.SetSelectGroup(2));
+            m_app.Run(() => tree.SetSelectDevice(2, 0));
+            Assert.Equal(System.Drawing.Color.FromArgb(102, 102, 102), m_app.Run(() => App.Get<List<UCDevice>>(tree, "m_listUCDevice")[0].BackColor));
+            // a tree filled again with fewer groups
+            m_app.Run(() => update(groups.Take(1).ToList()));
+            m_app.Run(() => ((Control)tree).Dispose());
+        }
+
+        [Fact]
+        public void TheFirstWindowsPanelTreesOpenGroupsBetweenTheRowsAndChooseDevicesInThem()
+        {
+            UCVideoControl video = m_app.Run(() => new UCVideoControl());
+            CheckPanelTree(video, video.UpdateDevice);
+            UCMediaControl media = m_app.Run(() => new UCMediaControl());
+            CheckPanelTree(media, media.UpdateDevice);
+        }
+
         private UCPlayControl m_play
         {
             get { return App.Get<UCPlayControl>(m_video, "m_ucPlayControl"); }
@@ -94,8 +132,11 @@ namespace ElteRio.Tests
             Assert.False(m_app.Run(() => list.GetItemChecked(1)));
             Assert.Equal(30, m_app.Run(() => App.Get<TrackBar>(m_play, "tbrVoice").Value));
             Assert.Equal(1, m_app.Run(() => list.SelectedIndex));
+            // the play list of the other window leaves the one shown as it is
+            m_hall.Reply("{cmd_code:86,opr_code:1,content:{win_id:2,vol:50,pos:0,arr:[{id:0,path:'/m/c.mp3',selected:1}]}}");
             m_hall.Reply("{cmd_code:81,opr_code:1,content:{win_id:1,pos:0}}");
             m_app.WaitFor(() => list.SelectedIndex == 0);
+            Assert.Equal(new object[] { "a.mp4", "b.png" }, m_app.Run(() => list.Items.Cast<object>().ToArray()));
         }
 
         [Fact]
@@ -106,6 +147,8 @@ namespace ElteRio.Tests
             Assert.Equal(4, (int)m_hall.Next(0x51, 1)["content"]["control"]);
             Click(m_play, "btnStop_Click");
             Assert.Equal(3, (int)m_hall.Next(0x51, 1)["content"]["control"]);
+            Click(m_play, "btnPlay_Click");
+            Assert.Equal(0, (int)m_hall.Next(0x51, 1)["content"]["control"]);
             Click(m_play, "btnPlayOrder_Click");
             Assert.Equal(1, (int)m_hall.Next(0x51, 4)["content"]["mode"]);
             m_app.Run(() => App.Get<TrackBar>(m_play, "tbrVoice").Value = 70);
@@ -260,7 +303,19 @@ namespace ElteRio.Tests
             JObject set = (JObject)m_hall.Next(0x56, 9)["content"];
             Assert.Equal(1, (int)set["pro_id"]);
             Assert.Equal("/m/a.mp4", (string)set["arr"].Single());
-            m_app.Run(() => App.Get<ListBox>(scheme, "lBoxScheme").SelectedIndex = 0);
+            m_hall.Reply("{cmd_code:86,opr_code:2,content:{arr:[{win_id:1,pro_id:1,pro_name:'Morning',move_word:'Hello'},{win_id:1,pro_id:2,pro_name:'Night',move_word:'Bye'}]}}");
+            ListBox list = App.Get<ListBox>(scheme, "lBoxScheme");
+            m_app.WaitFor(() => list.Items.Count == 2);
+            m_app.Run(() => list.SelectedIndex = 0);
+            Click(scheme, "btnDelete_Click");
+            Assert.Equal("1", (string)m_hall.Next(0x56, 10)["content"]["pro_id"].Single());
+            // the scheme left is the one shown, and it can be deleted too
+            m_app.Run(() =>
+            {
+                list.SelectedIndex = -1;
+                list.SelectedIndex = 0;
+            });
+            Assert.Contains("Bye", m_app.Run(() => App.Get<TextBox>(scheme, "tboxSchemeInfo").Text));
             Click(scheme, "btnDelete_Click");
             Assert.Equal("1", (string)m_hall.Next(0x56, 10)["content"]["pro_id"].Single());
         }
@@ -329,7 +384,10 @@ namespace ElteRio.Tests
         public void UploadSendsTheTickedLocalFilesThenReadsTheMediaAgain()
         {
             UCMediaControl media = LoadMedia();
-            PickFile(media, Path.Combine(Path.GetTempPath(), "promo.mp4"), 150000);
+            UCFile file = PickFile(media, Path.Combine(Path.GetTempPath(), "promo.mp4"), 150000);
+            Click(media, "pbSynchro_MouseUp");
+            // a click while the upload runs leaves it as it is
+            m_app.Run(() => file.SetCheckBox(false));
             Click(media, "pbSynchro_MouseUp");
             byte[] data;
             JObject head = Uploaded(out data);

@@ -360,7 +360,8 @@ namespace ElteRio
             {
                 this.Text = Application.ProductName + "---" + _resources.GetString("String3");
                 // The timeout is restarted for each new search, so every search gets its own full
-                // interval.
+                // interval; a timer still running from an earlier search is stopped first.
+                tmSearch.Stop();
                 tmSearch.Start();
                 bwSearch.RunWorkerAsync();
                 try

@@ -349,6 +349,7 @@ namespace ElteRio
             if (m_nSelectGroup == -1 || nGroup != m_nSelectGroup)
             {
                 m_nSelectGroup = nGroup;
+                m_nSelectDevice = -1;
                 plDevice.Controls.Clear();
                 m_listUCDevice.Clear();
                 // Each row, group or device, is 59 pixels high. For example 2 groups with 5
@@ -393,7 +394,7 @@ namespace ElteRio
 
                 for (int i = nGroup + 1; i < m_listGroupData.Count; i++)
                 {
-                    m_listUCGroup[i].SetLocation(0, nGroup * 59 + plDevice.Size.Width);
+                    m_listUCGroup[i].SetLocation(0, i * 59 + plDevice.Size.Height);
                 }
             }
             else

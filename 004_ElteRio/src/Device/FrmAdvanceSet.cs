@@ -42,9 +42,8 @@ namespace ElteRio.Device
                 btnAddTime.Enabled = false;
             }
             // The device sends restart times as one comma-joined string, and btnOK_Click joins
-            // them the same way. An empty string splits into a single empty entry, which then
-            // shows up as a blank row in the list.
-            string[] time = m_SystemPar.restart.Split(',');
+            // them the same way. An empty string gives no entry.
+            string[] time = m_SystemPar.restart.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < time.Length; i++)
             {
                 listBoxTime.Items.Add(time[i]);

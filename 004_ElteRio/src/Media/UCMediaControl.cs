@@ -61,7 +61,10 @@ namespace ElteRio.Media
         public void UpdateDevice(List<CGroupData> groupList)
         {
             //清空设备树
-            
+            // Unfinished uploads are dropped on the device that was selected while the indexes
+            // still point into the old list; the new tree then opens group 0.
+            DeleteLocalFile();
+            m_nSelectGroup = -1;
             m_listGroupData = groupList;
             plGroup.Controls.Clear();
             m_listUCGroup.Clear();
@@ -81,8 +84,6 @@ namespace ElteRio.Media
                 vSbarGroup.Visible = false;
             else
                 vSbarGroup.Visible = true;
-            // m_nSelectGroup is not reset here, so if group 0 was already expanded, this call
-            // collapses it instead.
             SetSelectGroup(0);
 
 
@@ -142,12 +143,12 @@ namespace ElteRio.Media
                 for (int i = 0; i <= nGroup; i++)
                 {
 
-                    m_listUCGroup[i].SetLocation(0, nGroup * 59);
+                    m_listUCGroup[i].SetLocation(0, i * 59);
 
                 }
                 for (int i = nGroup + 1; i < m_listGroupData.Count; i++)
                 {
-                    m_listUCGroup[i].SetLocation(0, nGroup * 59 + plDevice.Size.Width);
+                    m_listUCGroup[i].SetLocation(0, i * 59 + plDevice.Size.Height);
                 }
             }
             else
@@ -157,7 +158,7 @@ namespace ElteRio.Media
                 plDevice.Visible = false;
                 for (int i = 0; i < m_listGroupData.Count; i++)
                 {
-                    m_listUCGroup[i].SetLocation(0, nGroup * 59);
+                    m_listUCGroup[i].SetLocation(0, i * 59);
                 }
             }
             if (plGroup.Height <= plParent3.Height)
@@ -431,8 +432,10 @@ namespace ElteRio.Media
         //同步列表事件
         private void pbSynchro_MouseUp(object sender, MouseEventArgs e)
         {
-            // The send list is rebuilt from the checked local rows on every click. Unchecked rows
-            // are never sent.
+            // While a send is running its list stays as it is. Otherwise the send list is rebuilt
+            // from the checked local rows on every click; unchecked rows are never sent.
+            if (bwSendFile.IsBusy)
+                return;
             m_listSelectFile.Clear();
 
             //加载选择的预选文件
@@ -496,7 +499,8 @@ namespace ElteRio.Media
         {
             try
             {
-                bool bResult = (bool)e.Result;
+                // A run that failed or sent nothing counts as a failed send.
+                bool bResult = e.Error == null && Convert.ToBoolean(e.Result);
                 Trace.WriteLine(sender, bResult.ToString());
                 //正常完成
                 if (bResult == true)
@@ -596,10 +600,10 @@ namespace ElteRio.Media
             int nTop;
             if (vScrollBarDeviceFile.Value < vScrollBarDeviceFile.Maximum + 1 - vScrollBarDeviceFile.LargeChange)
             {
-                // The overflow is divided by 90 before it is multiplied, so an overflow of 450 px
-                // moves 5 px per scroll step. At the last page, the panel jumps to the full
-                // overflow plus 1.
-                nTop = (plParent2.Height - plParent1.Height) / 90 * vScrollBarDeviceFile.Value;
+                // Each scroll step moves the panel one ninetieth of the overflow, so an overflow of
+                // 450 px moves 5 px per step. At the last page, the panel takes the full overflow
+                // plus 1.
+                nTop = (plParent2.Height - plParent1.Height) * vScrollBarDeviceFile.Value / 90;
             }
             else
             {
@@ -617,7 +621,7 @@ namespace ElteRio.Media
             {
                 // This uses the same mapping as the file list. The overflow of the group panel
                 // over plParent3 is split into steps of one ninetieth.
-                nTop = (plGroup.Height - plParent3.Height) / 90 * vSbarGroup.Value;
+                nTop = (plGroup.Height - plParent3.Height) * vSbarGroup.Value / 90;
             }
             else
             {

@@ -48,7 +48,8 @@ namespace ElteRio.Video
             // echo the received check states back to the device as user edits.
             m_bUpdateEnd = false;
             string strPlayInit = _resources.GetString("String4");
-            this.lBoxPlaylist.Items.Clear();
+            if (list.content.win_id == m_nSelPlayWindowID)
+                this.lBoxPlaylist.Items.Clear();
             List<CPlayList> tmplist = new List<CPlayList>();
             // Rebuilds every window's list from the reply, but only lists whose win_id matches the
             // selected window reach the list box, so replies for other windows update the cache
@@ -264,9 +265,8 @@ namespace ElteRio.Video
             if (m_cDeviceData == null)
                 return;
             ControlPlay(3);
-            // After stop, m_bPause is false while the button shows play, so the next click sends
-            // pause (2) instead of play.
-            m_bPause = false;
+            // After stop the panel is paused, so the next click on the play button sends play.
+            m_bPause = true;
             btnPlay.Image = Resources.play;
         }
 

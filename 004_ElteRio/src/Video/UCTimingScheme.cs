@@ -182,13 +182,13 @@ namespace ElteRio.Video
                 // The device addresses schemes from 1, so the first list box entry is sent as "1".
                 newList.Add((lBoxScheme.SelectedIndex + 1).ToString());
                 
-                // Uses the combo box index to choose the window; if no window is selected the
-                // index is -1, the lookup throws and the empty catch swallows it.
-                if (method.DeleteTimingSchemePlayList(m_cDeviceData, m_cDeviceData.m_listPlayWindow[cbxVideoWindow.SelectedIndex].m_nID, newList))
+                // The window is the one whose schemes are listed, as for add and edit.
+                if (method.DeleteTimingSchemePlayList(m_cDeviceData, m_nSelPlayWindowID, newList))
                 {
+                    // The cached schemes lose the same entry, so list box index i still refers to
+                    // m_listTimingScheme[i].
+                    m_cDeviceData.m_listTimingScheme.RemoveAt(lBoxScheme.SelectedIndex);
                     lBoxScheme.Items.RemoveAt(lBoxScheme.SelectedIndex);
-                    // Clearing the window selection here means a later delete or window lookup by
-                    // the combo box index fails until a window is chosen again.
                     cbxVideoWindow.SelectedIndex = -1;
                     tboxSchemeInfo.Text = "";
                     listBoxPlay.Items.Clear();
@@ -220,7 +220,7 @@ namespace ElteRio.Video
         {
             timerSchemePlayList.Stop();
             m_isReadPlayListEnd = true;
-            if (null != video)
+            if (null != video && -1 != lBoxScheme.SelectedIndex)
             {
                 // The play list is stored on the scheme at the list box's selected index, so the
                 // device scheme list and the list box must hold the same schemes in the same

@@ -225,12 +225,15 @@ namespace ElteRio.Video
 
         /// <summary>
         /// Rebuilds the group rows from the given list, one 59-pixel row per group, with the device
-        /// panel hidden. Then it selects group 0.
+        /// panel hidden. Then it opens group 0.
         /// </summary>
         public void UpdateDevice(List<CGroupData> groupList)
         {
             m_listGroupData = groupList;
+            m_nSelectGroup = -1;
 
+            foreach (UCDeviceGroup old in m_listUCGroup)
+                old.Dispose();
             plGroup.Controls.Clear();
             m_listUCGroup.Clear();
             plDevice.Visible = false;
@@ -269,7 +272,10 @@ namespace ElteRio.Video
             if (m_nSelectGroup==-1||nGroup != m_nSelectGroup)
             {
                 m_nSelectGroup = nGroup;
+                m_nSelectDevice = -1;
 
+                foreach (UCDevice old in m_listUCDevice)
+                    old.Dispose();
                 plDevice.Controls.Clear();
                 m_listUCDevice.Clear();
                 for (int i = 0; i < m_listGroupData[nGroup].m_listDevice.Count; i++)
@@ -296,13 +302,13 @@ namespace ElteRio.Video
 
                 for (int i = 0; i <= nGroup; i++)
                 {
-                    m_listUCGroup[i].SetLocation(0, nGroup * 59);
+                    m_listUCGroup[i].SetLocation(0, i * 59);
                 }
 
 
                 for (int i = nGroup + 1; i < m_listGroupData.Count; i++)
                 {
-                    m_listUCGroup[i].SetLocation(0, nGroup * 59 + plDevice.Size.Width);
+                    m_listUCGroup[i].SetLocation(0, i * 59 + plDevice.Size.Height);
                 }
 
             }
@@ -313,7 +319,7 @@ namespace ElteRio.Video
                 plDevice.Visible = false;
                 for (int i = 0; i < m_listGroupData.Count; i++)
                 {
-                    m_listUCGroup[i].SetLocation(0, nGroup * 59);
+                    m_listUCGroup[i].SetLocation(0, i * 59);
                 }
                     
             }
@@ -510,7 +516,7 @@ namespace ElteRio.Video
             }
             else
             {
-                iOffset = (plGroup.Height - plParent.Height) / (90) * vSbarGroup.Value;
+                iOffset = (plGroup.Height - plParent.Height) * vSbarGroup.Value / (90);
             }
             plGroup.Top = -iOffset;
         }
