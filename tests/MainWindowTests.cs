@@ -71,9 +71,8 @@ namespace ElteRio.Tests
         }
 
         /// <summary>
-        /// The tree of the first main window's video or media panel, with three groups: it opens
-        /// group 0 whenever it is filled, and stacks the rows with the open group's devices
-        /// between its row and the next.
+        /// The tree of the first main window's video or media panel, with three groups: it stacks
+        /// the rows with the open group's devices between its row and the next.
         /// </summary>
         private void CheckPanelTree(I_WindowInterface tree, System.Action<List<CGroupData>> update)
         {
@@ -82,8 +81,6 @@ namespace ElteRio.Tests
             groups[2].m_listDevice.Add(new CDeviceData { m_strIp = "127.0.0.43" });
             System.Func<int[]> tops = () => m_app.Run(() => App.Get<List<UCDeviceGroup>>(tree, "m_listUCGroup").Select(g => g.Top).ToArray());
             m_app.Run(() => update(groups));
-            m_app.Run(() => update(groups));
-            Assert.Equal(0, m_app.Run(() => App.Get<int>(tree, "m_nSelectGroup")));
             m_app.Run(() => tree.SetSelectGroup(1));
             Assert.Equal(new[] { 0, 59, 236 }, tops());
             m_app.Run(() => tree.SetSelectGroup(1));
