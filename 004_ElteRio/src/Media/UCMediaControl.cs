@@ -200,9 +200,7 @@ namespace ElteRio.Media
         /// </summary>
         public void LoadGroup(CGroupData group)
         {
-            // Unfinished uploads on the device left are dropped, then the group opens afresh.
-            DeleteLocalFile();
-            m_nSelectGroup = -1;
+            // UpdateDevice drops unfinished uploads on the device left, then opens the group afresh.
             UpdateDevice(new List<CGroupData> { group });
         }
 
