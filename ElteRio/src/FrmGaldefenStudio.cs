@@ -86,7 +86,7 @@ namespace ElteRio
             }
             // Listening runs on its own background thread. IsBackground keeps it from holding the
             // process open after the form closes.
-            Thread ReceiveThread = new Thread(new ThreadStart(ReciveDataFromDevice));
+            Thread ReceiveThread = new Thread(new ThreadStart(ReceiveDataFromDevice));
             ReceiveThread.IsBackground = true;
             ReceiveThread.Start();
         }
@@ -215,28 +215,28 @@ namespace ElteRio
         /// </summary>
         private void bwSearch_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // ipaddress and HeratPackage are read by the same index n, so both lists must have the
+            // ipaddress and HeartPackage are read by the same index n, so both lists must have the
             // same length and order.
-            List<string> m = IPSearch.ipaddress;
+            List<string> listIp = IPSearch.ipaddress;
 
-            Trace.WriteLine(sender, "bwSearch_RunWorkerCompleted---->" + m.Count.ToString());
+            Trace.WriteLine(sender, "bwSearch_RunWorkerCompleted---->" + listIp.Count.ToString());
 
             // All found devices go into one non-group CGroupData. When nothing is found, the list
             // is left empty but is still pushed to all three pages, which clears their device
             // lists.
             m_listGroupData.Clear();
-            if (m.Count != 0) 
+            if (listIp.Count != 0) 
             {
                 CGroupData data = new CGroupData();
-                for (int n = 0; n < m.Count; ++n)
+                for (int n = 0; n < listIp.Count; ++n)
                 {
                     data.m_bGroup = false;
                     CDeviceData devData = new CDeviceData();
-                    String strName = m[n] ;
+                    String strIp = listIp[n] ;
                     // The heartbeat fills devData first, and the IP is set after it, so the
                     // searched address overrides anything the heartbeat parse wrote to m_strIp.
-                    CDeviceMethod.AnalysisHeart(IPSearch.HeratPackage[n], ref devData);
-                    devData.m_strIp = strName;
+                    CDeviceMethod.AnalysisHeart(IPSearch.HeartPackage[n], ref devData);
+                    devData.m_strIp = strIp;
                     data.m_listDevice.Add(devData);
                 }
 
@@ -376,7 +376,7 @@ namespace ElteRio
         #region 设备信息回调
 
 
-        private void ReciveDataFromDevice()
+        private void ReceiveDataFromDevice()
         {
 
                 // StartListening is given this form's ReceiveCallBack, so every reply from a

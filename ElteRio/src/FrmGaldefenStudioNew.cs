@@ -145,7 +145,7 @@ namespace ElteRio
 
             // Listening starts on a background thread so it never blocks the form and never keeps
             // the process alive after the window closes.
-            Thread threadReceive = new Thread(ReciveDataFromDevice);
+            Thread threadReceive = new Thread(ReceiveDataFromDevice);
             threadReceive.IsBackground = true;
             threadReceive.Start();
         }
@@ -236,7 +236,7 @@ namespace ElteRio
                 return;
             m_nToolIndex = 1;
             ChangeTool(m_ucMediaControl);
-            m_ucMediaControl.ReadAllMdedia();
+            m_ucMediaControl.ReadAllMedia();
 
             pbMediaControl.Image = global::ElteRio.Properties.Resources.media_control_sel;
             lblMediaControl.ForeColor = Color.FromArgb(255, 255, 255);
@@ -463,7 +463,7 @@ namespace ElteRio
                 m_ucVideoControl.ReadVideoInfo();
             else if (m_nToolIndex == 1)
             {
-                m_ucMediaControl.ReadAllMdedia();
+                m_ucMediaControl.ReadAllMedia();
             }
             else if (m_nToolIndex == 2)
                 m_ucDeviceControl.ReadSystemSettingInfo();
@@ -584,7 +584,7 @@ namespace ElteRio
         /// <summary>
         /// 接收连接数据
         /// </summary>
-        private void ReciveDataFromDevice()
+        private void ReceiveDataFromDevice()
         {
             ReceiveCallBackDelegate callBack = new ReceiveCallBackDelegate(ReceiveCallBack);
             AsynchronousSocketListener.StartListening(callBack);

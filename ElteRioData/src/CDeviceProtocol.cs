@@ -19,7 +19,7 @@ namespace ElteRio.Data
         /// <summary>
         /// 心跳压栈
         /// </summary>
-        public static byte[] HeartPacketpage(int nUserId, string strUserName, string strPassword, string strLocalIp, int commad)
+        public static byte[] HeartPacketpage(int nUserId, string strUserName, string strPassword, string strLocalIp, int command)
         {
             // Packet layout: five fixed header bytes, then the command byte, a 4-byte user id, a
             // 2-byte name length plus UTF-8 name bytes, a 2-byte password length plus bytes, four
@@ -30,8 +30,8 @@ namespace ElteRio.Data
             listHead.Add((byte)'D');
             listHead.Add((byte)1);
             listHead.Add((byte)'P');
-            // Convert.ToByte throws OverflowException when commad is outside 0..255.
-            listHead.Add(Convert.ToByte(commad));
+            // Convert.ToByte throws OverflowException when command is outside 0..255.
+            listHead.Add(Convert.ToByte(command));
             // BitConverter returns little-endian bytes on the usual platforms, so taking indices 3
             // down to 0 writes the id high byte first. For example, 258 becomes 00 00 01 02.
             byte[] bUserId = BitConverter.GetBytes(nUserId);

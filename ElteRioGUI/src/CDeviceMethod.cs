@@ -211,7 +211,7 @@ namespace ElteRio.GUI
         }
 
         //设置设备音量
-        public bool SetDeivceVolume(CDeviceData device, int value)
+        public bool SetDeviceVolume(CDeviceData device, int value)
         {
             SetSystemVolume system = new SetSystemVolume(value);
 

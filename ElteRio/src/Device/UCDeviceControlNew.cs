@@ -91,7 +91,7 @@ namespace ElteRio.Device
                 Send(m => m.SetDeviceBrightness(m_cDeviceData, m_tbrBrightness.Value));
             };
             m_tbrVolume = FormLayout.Row(this, ShowBoxLanguage.GetString("String57"), Bar(100), 10, 260, 90, 180);
-            m_tbrVolume.MouseUp += delegate { Send(m => m.SetDeivceVolume(m_cDeviceData, m_tbrVolume.Value)); };
+            m_tbrVolume.MouseUp += delegate { Send(m => m.SetDeviceVolume(m_cDeviceData, m_tbrVolume.Value)); };
             string[] colors = { ShowBoxLanguage.GetString("String27"), ShowBoxLanguage.GetString("String28"), ShowBoxLanguage.GetString("String29") };
             for (int i = 0; i < 3; i++)
             {

@@ -241,7 +241,7 @@ namespace ElteRio.Media
         }
 
         //刷新按钮事件，获取设备中的文件数据
-        public void ReadAllMdedia()
+        public void ReadAllMedia()
         {
             // Reading media needs both a group and a device to be selected. Otherwise, nothing is
             // requested.
@@ -325,15 +325,15 @@ namespace ElteRio.Media
             for (int i = 0; i < ofd.FileNames.Length; i++)
             {
                 //是否存在
-                bool bExsit = false;
+                bool bExist = false;
                 for (int j = 0; j < m_listLocalUCFile.Count; j++)
                 {
                     // Duplicates are detected by comparing full paths exactly, so picking the same
                     // file again adds no second row.
                     if (ofd.FileNames[i] == m_listLocalUCFile[j].m_strFileName)
-                        bExsit = true;
+                        bExist = true;
                 }
-                if (!bExsit)
+                if (!bExist)
                 {
                     // The dialog's FilterIndex is 1-based and refers to the filter group chosen
                     // when the files were picked, so image, audio and video files each get their
@@ -559,7 +559,7 @@ namespace ElteRio.Media
         //刷新按钮事件
         private void pbrRefresh_MouseUp(object sender, MouseEventArgs e)
         {
-            this.ReadAllMdedia();
+            this.ReadAllMedia();
             // The file scroll bar is reset to the top whenever the device media is read again.
             vScrollBarDeviceFile.Value = 0;
         }

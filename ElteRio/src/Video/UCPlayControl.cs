@@ -73,20 +73,20 @@ namespace ElteRio.Video
             }
             if (m_cDeviceData != null)
             {
-                int winIdindex = 0;
+                int nMatchedWinId = 0;
                 for (int i = 0; i < m_cDeviceData.m_listPlayWindow.Count; i++)
                 {
                     if (list.content.win_id == m_cDeviceData.m_listPlayWindow[i].m_nID)
                     {
-                        winIdindex = m_cDeviceData.m_listPlayWindow[i].m_nID;
+                        nMatchedWinId = m_cDeviceData.m_listPlayWindow[i].m_nID;
                         m_cDeviceData.m_listPlayWindow[i].m_nVol = list.content.vol;
                         m_cDeviceData.m_listPlayWindow[i].m_nPos = list.content.pos;
                         m_cDeviceData.m_listPlayWindow[i].m_listPlay = tmplist;
                     }
                 }
-                // winIdindex holds the matched window ID rather than an index; it stays 0 only
-                // when no cached window has this win_id, and then a new window is appended.
-                if (winIdindex == 0)
+                // nMatchedWinId stays 0 only when no cached window has this win_id, and then a new
+                // window is appended.
+                if (nMatchedWinId == 0)
                 {
                     CPlayWindow wind = new CPlayWindow();
                     wind.m_nID = list.content.win_id;
@@ -369,7 +369,7 @@ namespace ElteRio.Video
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            // Only the single selected item is deleted; del.m_bDeleteLoccal comes from the
+            // Only the single selected item is deleted; del.m_bDeleteLocal comes from the
             // confirmation dialog.
             if (lBoxPlaylist.SelectedIndex == -1)
                 return;
@@ -381,7 +381,7 @@ namespace ElteRio.Video
 
                 CVideoMethod video = new CVideoMethod();
                 if (video.DeleteVideoFromPlayList(m_cDeviceData, m_nSelPlayWindowID,
-                    del.m_bDeleteLoccal, intlist))
+                    del.m_bDeleteLocal, intlist))
                 {
                     // The list box entry is removed only after the device reports success, keeping
                     // indices aligned with the device list.

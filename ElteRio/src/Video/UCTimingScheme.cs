@@ -61,7 +61,7 @@ namespace ElteRio.Video
             m_frmAddScheme = new FrmAddScheme(m_cDeviceData, true,  m_nSelPlayWindowID, m_cDeviceData.m_listTimingScheme.Count + 1);
             if (DialogResult.OK == m_frmAddScheme.ShowDialog())
             {
-                SendTimintSchemeToDevice(m_frmAddScheme.GetNewTimingScheme());
+                SendTimingSchemeToDevice(m_frmAddScheme.GetNewTimingScheme());
                 // Waits half a second on the UI thread before asking for the list again, giving
                 // the device time to apply the scheme it just received.
                 System.Threading.Thread.Sleep(500);
@@ -243,7 +243,7 @@ namespace ElteRio.Video
                 m_frmAddScheme = new FrmAddScheme(m_cDeviceData, false, m_nSelPlayWindowID, (lBoxScheme.SelectedIndex));
                 if (DialogResult.OK == m_frmAddScheme.ShowDialog())
                 {
-                    SendTimintSchemeToDevice(m_frmAddScheme.GetNewTimingScheme());
+                    SendTimingSchemeToDevice(m_frmAddScheme.GetNewTimingScheme());
                     System.Threading.Thread.Sleep(500);
                     GetTimingSchemeList();
                 }
@@ -279,7 +279,7 @@ namespace ElteRio.Video
             UpdateSchemePlayList(null);
         }
 
-        private void SendTimintSchemeToDevice(CTimingScheme scheme)
+        private void SendTimingSchemeToDevice(CTimingScheme scheme)
         {
             CVideoMethod vMethod = new CVideoMethod();
             vMethod.SetTimingScheme(m_cDeviceData, scheme);

@@ -19,7 +19,7 @@ namespace SP.InternetPort
             get { return m_listIpAddress; }
         }
 
-        public List<byte[]> HeratPackage
+        public List<byte[]> HeartPackage
         {
             get { return m_listHeartPackage; }
         }

@@ -138,7 +138,7 @@ namespace ElteRio.Video.AddScheme
             }
             else if (m_nStep == 3)
             {
-                m_ucStep3.Step3Finsh();
+                m_ucStep3.Step3Finish();
                 this.DialogResult = DialogResult.OK;
             }
         }

@@ -58,7 +58,7 @@ namespace ElteRio.Video.AddScheme
             ShowList();
         }
 
-        public void Step3Finsh()
+        public void Step3Finish()
         {
             m_cTimingScheme.m_listPlay = new List<string>(m_listPlay);
         }
