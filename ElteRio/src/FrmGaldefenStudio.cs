@@ -479,7 +479,6 @@ namespace ElteRio
                         }
                         else
                         {
-                            List<String> strlist = new List<string>();
                             m_ucVideoControl.UpdateWindowPar(WndInfo);
 
                         }
@@ -497,7 +496,6 @@ namespace ElteRio
                         }
                         else
                         {
-                            List<String> strlist = new List<string>();
                             m_ucVideoControl.UpdateTimingScheme(timeScheme);
 
                         }
@@ -515,7 +513,6 @@ namespace ElteRio
                         }
                         else
                         {
-                            List<String> strlist = new List<string>();
                             m_ucVideoControl.UpdateSchemePlayList(timeSchemeVideo);
 
                         }
@@ -535,7 +532,6 @@ namespace ElteRio
                         }
                         else
                         {
-                            List<String> strlist = new List<string>();
                             m_ucVideoControl.UpdateRollText(DeviceText);
                         }
                     }
@@ -551,7 +547,6 @@ namespace ElteRio
                     }
                     else
                     {
-                        List<String> strlist = new List<string>();
                         m_ucDeviceControl.UpdateSystemSetting(msg);
 
                     }

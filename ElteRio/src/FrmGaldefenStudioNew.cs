@@ -488,7 +488,7 @@ namespace ElteRio
         {
             List<string> strIpList = new List<string>();
             for (int i = 0; i < CUdpOperate.m_listIpAddress.Count; i++)
-                strIpList.Add(CUdpOperate.m_listIpAddress[i].ToString());
+                strIpList.Add(CUdpOperate.m_listIpAddress[i]);
 
             System.Diagnostics.Trace.WriteLine(sender, "bwSearch_RunWorkerCompleted---->" + strIpList.Count.ToString());
 
@@ -721,7 +721,6 @@ namespace ElteRio
                         }
                         else
                         {
-                            List<string> sl = new List<string>();
                             m_ucVideoControl.UpdateWindowPar(info);
                         }
                     }
@@ -739,7 +738,6 @@ namespace ElteRio
                         }
                         else
                         {
-                            List<string> sl = new List<string>();
                             m_ucVideoControl.UpdateTimingScheme(scheme);
                         }
                     }
@@ -757,7 +755,6 @@ namespace ElteRio
                         }
                         else
                         {
-                            List<string> sl = new List<string>();
                             m_ucVideoControl.UpdateSchemePlayList(list);
                         }
                     }
@@ -775,7 +772,6 @@ namespace ElteRio
                         }
                         else
                         {
-                            List<string> sl = new List<string>();
                             m_ucVideoControl.UpdateRollText(text);
                         }
                     }
@@ -790,7 +786,6 @@ namespace ElteRio
                     }
                     else
                     {
-                        List<string> sl = new List<string>();
                         m_ucDeviceControl.UpdateSystemSetting(msg);
                     }
                 }
@@ -890,7 +885,7 @@ namespace ElteRio
                 // The address list and the heartbeat list are read by the same index, as after a
                 // search.
                 for (int i = 0; i < CUdpOperate.m_listIpAddress.Count; i++)
-                    strIpList.Add(CUdpOperate.m_listIpAddress[i].ToString());
+                    strIpList.Add(CUdpOperate.m_listIpAddress[i]);
 
                 System.Diagnostics.Trace.WriteLine(sender, "bwSearch_RunWorkerCompleted---->" + strIpList.Count.ToString());
 
@@ -1037,13 +1032,11 @@ namespace ElteRio
         /// </summary>
         private int GetUserId()
         {
-            Random rd = new Random(10);
             long nTicks = DateTime.Now.Ticks;
             // The low and high 32 bits of the tick count are combined into the seed so both halves
             // of the time affect it.
             Random ran = new Random((int)(nTicks & 0xFFFFFFFFL) | (int)(nTicks >> 32));
-            int nID = ran.Next();
-            return nID;
+            return ran.Next();
         }
         /// <summary>
         /// 简体中文切换

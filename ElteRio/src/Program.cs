@@ -29,8 +29,7 @@ namespace ElteRio
 
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            var exception = e.Exception as Exception;
-            CLogHelper.WriteLog(typeof(Program), exception.Message + "\r\n" + exception.StackTrace.ToString(), CLogHelper.LogType.ERROR);
+            CLogHelper.WriteLog(typeof(Program), e.Exception.Message + "\r\n" + e.Exception.StackTrace, CLogHelper.LogType.ERROR);
         }
 
         private static void DeleteLogFile()

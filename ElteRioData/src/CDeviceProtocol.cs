@@ -28,7 +28,7 @@ namespace ElteRio.Data
             listHead.Add((byte)'A');
             listHead.Add((byte)'N');
             listHead.Add((byte)'D');
-            listHead.Add((byte)1);
+            listHead.Add(1);
             listHead.Add((byte)'P');
             // Convert.ToByte throws OverflowException when command is outside 0..255.
             listHead.Add(Convert.ToByte(command));
@@ -61,22 +61,17 @@ namespace ElteRio.Data
             // IndexOutOfRangeException, and a part that is not a number from 0 to 255 throws from
             // Convert.ToByte.
             string[] str = strLocalIp.Split('.');
-            byte a, b, c, d;
-            a = Convert.ToByte(str[0]);
-            b = Convert.ToByte(str[1]);
-            c = Convert.ToByte(str[2]);
-            d = Convert.ToByte(str[3]);
-            listHead.Add(a);
-            listHead.Add(b);
-            listHead.Add(c);
-            listHead.Add(d);
+            listHead.Add(Convert.ToByte(str[0]));
+            listHead.Add(Convert.ToByte(str[1]));
+            listHead.Add(Convert.ToByte(str[2]));
+            listHead.Add(Convert.ToByte(str[3]));
 
             // These five trailing bytes are always the same fixed values.
-            listHead.Add((byte)0);
-            listHead.Add((byte)0x03);
-            listHead.Add((byte)1);
-            listHead.Add((byte)0);
-            listHead.Add((byte)5);
+            listHead.Add(0);
+            listHead.Add(0x03);
+            listHead.Add(1);
+            listHead.Add(0);
+            listHead.Add(5);
             return listHead.ToArray();
         }
         #endregion

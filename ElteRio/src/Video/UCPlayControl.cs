@@ -47,7 +47,6 @@ namespace ElteRio.Video
             // m_bUpdateEnd stays false while items are added, so lBoxPlaylist_ItemCheck does not
             // echo the received check states back to the device as user edits.
             m_bUpdateEnd = false;
-            string strPlayInit = _resources.GetString("String4");
             if (list.content.win_id == m_nSelPlayWindowID)
                 this.lBoxPlaylist.Items.Clear();
             List<CPlayList> tmplist = new List<CPlayList>();

@@ -320,8 +320,7 @@ namespace ElteRio.Video
 
 
 
-                string strInfo = "";
-                strInfo = _resources.GetString("String40") + ":" + m_cDeviceData.m_listTimingScheme[nSelectedIndex].m_strTextContent + "\r\n";
+                string strInfo = _resources.GetString("String40") + ":" + m_cDeviceData.m_listTimingScheme[nSelectedIndex].m_strTextContent + "\r\n";
                 strInfo += _resources.GetString("String41") + ":" + m_cDeviceData.m_listTimingScheme[nSelectedIndex].m_nMoveSpeed + "\r\n";
                 strInfo += _resources.GetString("String42") + ":" + m_cDeviceData.m_listTimingScheme[nSelectedIndex].m_nWordSize + "\r\n";
                 // The stored colour value is used directly as an index into these thirteen names,

@@ -33,8 +33,7 @@ namespace SP.Utilities
         {
             // Splits on parentheses, colons, commas and line breaks and drops the empty pieces.
             // For example, "A(1,2)\r\n" gives "A","1","2". A null str throws.
-            string[] tmpStringArray = str.Split("():,\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            return tmpStringArray;
+            return str.Split("():,\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
         }
     }
 }
