@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ElteRio.GUI;
 using ElteRio.Data;
+using SP.Utilities;
 
 namespace ElteRio.Media
 {
@@ -447,7 +448,7 @@ namespace ElteRio.Media
                     // The resume offset is counted in pages of 102400 bytes (100 × 1024), so page
                     // 3 resumes at byte 307200; a zero page count starts the file from its
                     // beginning.
-                    file.m_lBreakPoint = Convert.ToInt64(m_listLocalUCFile[i].m_nBreakPage * (1024 * 100d));
+                    file.m_lBreakPoint = Convert.ToInt64(m_listLocalUCFile[i].m_nBreakPage * Flag.FilePageLen);
                     // This stores the file's position in m_listLocalUCFile so the progress and
                     // completion handlers can find its row. It stays valid only while that list is
                     // not reordered or cleared during the send.
@@ -489,7 +490,7 @@ namespace ElteRio.Media
             // This turns the resume offset back into a page count (307200 / 102400 = 3) and adds
             // the reported value, so a resumed file's bar continues from where it stopped instead
             // of restarting at zero.
-            int j = Convert.ToInt32(m_listSelectFile[m_nSendFileIndex].m_lBreakPoint / (1024 * 100d));
+            int j = Convert.ToInt32(m_listSelectFile[m_nSendFileIndex].m_lBreakPoint / Flag.FilePageLen);
             m_listLocalUCFile[m_listSelectFile[m_nSendFileIndex].m_nFileIndex].SetProgressPos(j + i);
         }
 
