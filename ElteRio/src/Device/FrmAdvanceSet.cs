@@ -182,33 +182,33 @@ namespace ElteRio.Device
                 timingControl.Add(listBoxTime.Items[i].ToString());
             }
             string restart = string.Join(",", timingControl.ToArray());
-            SystemAdvanceSettings m_SystemAdvanceSettings = new SystemAdvanceSettings();
-            m_SystemAdvanceSettings.content.auto_start = checkBoxTimingRestart.Checked;
+            SystemAdvanceSettings systemAdvanceSettings = new SystemAdvanceSettings();
+            systemAdvanceSettings.content.auto_start = checkBoxTimingRestart.Checked;
             // These fields are not editable here, so the values read from the device are sent back
             // unchanged.
-            m_SystemAdvanceSettings.content.brightness = m_SystemPar.brightness;
-            m_SystemAdvanceSettings.content.over_login = m_SystemPar.over_login;
-            m_SystemAdvanceSettings.content.restart = restart;
-            m_SystemAdvanceSettings.content.save_path = m_SystemPar.save_path;
+            systemAdvanceSettings.content.brightness = m_SystemPar.brightness;
+            systemAdvanceSettings.content.over_login = m_SystemPar.over_login;
+            systemAdvanceSettings.content.restart = restart;
+            systemAdvanceSettings.content.save_path = m_SystemPar.save_path;
             if (checkBoxHotSpot.Checked)
-                m_SystemAdvanceSettings.content.is_wifi = 2;
+                systemAdvanceSettings.content.is_wifi = 2;
             else
-                m_SystemAdvanceSettings.content.is_wifi = 1;
-            m_SystemAdvanceSettings.content.bg_color = m_SystemPar.bg_color;
+                systemAdvanceSettings.content.is_wifi = 1;
+            systemAdvanceSettings.content.bg_color = m_SystemPar.bg_color;
             // This reads m_Connectwifi, which is set only by GetCurSSID or a successful dialog in
             // checkBoxHotSpot_MouseUp.
-            m_SystemAdvanceSettings.content.ssid = m_Connectwifi.SSID;
-            m_SystemAdvanceSettings.content.pwd = m_Connectwifi.strPassword;
-            m_SystemAdvanceSettings.content.type = m_Connectwifi.nType;
-            m_SystemAdvanceSettings.content.device_name = m_cDeviceData.m_strUserName;
-            m_SystemAdvanceSettings.content.device_pwd = m_cDeviceData.m_strPassword;
+            systemAdvanceSettings.content.ssid = m_Connectwifi.SSID;
+            systemAdvanceSettings.content.pwd = m_Connectwifi.strPassword;
+            systemAdvanceSettings.content.type = m_Connectwifi.nType;
+            systemAdvanceSettings.content.device_name = m_cDeviceData.m_strUserName;
+            systemAdvanceSettings.content.device_pwd = m_cDeviceData.m_strPassword;
             if(checkBoxSafety.Checked)
-                m_SystemAdvanceSettings.content.safty = 1;
+                systemAdvanceSettings.content.safty = 1;
             else
-                m_SystemAdvanceSettings.content.safty = 0;
+                systemAdvanceSettings.content.safty = 0;
 
             CDeviceMethod cDeviceMethod = new CDeviceMethod();
-            cDeviceMethod.SetSystemAdvancePar(m_cDeviceData, m_SystemAdvanceSettings);
+            cDeviceMethod.SetSystemAdvancePar(m_cDeviceData, systemAdvanceSettings);
             this.DialogResult = DialogResult.OK;
         }
 

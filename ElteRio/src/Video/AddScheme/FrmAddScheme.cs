@@ -98,12 +98,6 @@ namespace ElteRio.Video.AddScheme
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 List<string> filterList = frm.GetSelectList();
-                List<int> durationList = new List<int>();
-                for (int i = 0; i < filterList.Count; i++)
-                {
-                    durationList.Add(1);
-                }
-
                 m_ucStep3.AddVideoToList(filterList);
             }
         }
